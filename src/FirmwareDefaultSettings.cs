@@ -1,0 +1,70 @@
+using System;
+
+namespace Galritro
+{
+	/// <summary>
+	/// Firmware limits and the serial string shared across the application; every setter overwrites
+	/// the value for all callers.
+	/// </summary>
+	public static class FirmwareDefaultSettings
+    {
+		static string _sn = string.Empty;
+		static double _freqMin = 140.0;
+		static double _freqMax = 475.0;
+		static int _maxInputs = 16;
+		static uint _capabilitiesBitmap = 1;
+
+		public static double FreqMin{ get { return _freqMin; } set { _freqMin = value;} }
+		public static double FreqMax{ get { return _freqMax; } set { _freqMax = value;} }
+		public static int MaxInputs{ get { return _maxInputs; } set { _maxInputs = value;} }
+		public static uint CapabilitiesBitmap{ get { return _capabilitiesBitmap; } set { _capabilitiesBitmap = value;} }
+		public static string SN{ get { return _sn; } set { _sn = value;} }
+		public static double FirmwareVersion
+		{
+			get 
+			{
+				double fwVersion = 0.0;
+				// The version text is assumed to follow " V" in SN; with SN " V1.23" this gives
+				// 1.23, Major 1 and Minor 23.
+				if (!String.IsNullOrEmpty(SN))
+				{
+					int startVersion = SN.IndexOf(" V");
+					double.TryParse(SN.Substring(startVersion + 2,4),out fwVersion);
+				}
+				
+				return fwVersion;
+			}
+		}
+		public static int Major
+		{
+			get 
+			{
+				// -1 is returned only for an empty SN; a failed parse yields 0.
+				int major = -1;
+				if (!String.IsNullOrEmpty(SN))
+				{
+					int startVersion = SN.IndexOf(" V");
+					int.TryParse(SN.Substring(startVersion + 2,1),out major);
+				}
+				
+				return major;
+			}
+		}
+		public static int Minor
+		{
+			get 
+			{
+				int minor = -1;
+				if (!String.IsNullOrEmpty(SN))
+				{
+					int startVersion = SN.IndexOf(" V");
+					// Minor skips the major digit and the dot, reading two characters from offset
+					// 4.
+					int.TryParse(SN.Substring(startVersion + 4,2),out minor);
+				}
+				
+				return minor;
+			}
+		}
+    }
+}
