@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Xml;
 using System.IO;
 using System.Text.RegularExpressions;
+using Galritro.UI;
 
 namespace Galritro
 {
@@ -112,6 +113,20 @@ namespace Galritro
 				
 			if (parseOK)
 				tb.ForeColor = Color.Black;
+		}
+		/// <summary>
+		/// Checks and pads an edited RIC code cell of a grid as the RIC text boxes are checked; a
+		/// bad code keeps the cell in edit.
+		/// </summary>
+		public static void ValidateRicCell(DataGridView grid, DataGridViewCellValidatingEventArgs e)
+		{
+			TextBox tb = grid.EditingControl as TextBox;
+			if (tb == null || !grid.Columns[e.ColumnIndex].DataPropertyName.EndsWith("RicCode"))
+				return;
+			MainForm.PadTbRic(tb);
+			ValidateRicCode(tb, e);
+			e.Cancel = MainForm.FieldError(tb);
+			grid.Rows[e.RowIndex].ErrorText = e.Cancel ? StringLiterals.ValRicCode : String.Empty;
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Galritro.UI.Controls;
 
 namespace Galritro.UI
 {

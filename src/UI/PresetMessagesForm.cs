@@ -1,0 +1,149 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Galritro.UI
+{
+  public class PresetMessagesForm : Form
+  {
+    #region Fields
+
+    private PsdDs.PresetMessagesDataTable _presetMessages;
+
+    private DataGridView grdMessages;
+    private DataGridViewTextBoxColumn colId;
+    private DataGridViewTextBoxColumn colMessage;
+    private Button btnOk;
+    private BindingSource bindingSource;
+    private IContainer components = null;
+
+    #endregion
+
+    #region Ctor
+
+    /// <summary>
+    /// The form edits the given table directly and does not copy it.
+    /// </summary>
+    public PresetMessagesForm(PsdDs.PresetMessagesDataTable presetMessages)
+    {
+      _presetMessages = presetMessages;
+
+      InitializeComponent();
+    }
+
+    #endregion
+
+    #region Methods
+
+    #region EventHandlers
+
+    private void PresetMessagesForm_Load(object sender, EventArgs e)
+    {
+      BindControls();
+    }
+
+    private void BindControls()
+    {
+      bindingSource.DataSource = _presetMessages;
+      colMessage.MaxInputLength = Globals.MaxMsgLength;
+    }
+
+    private void btnOk_Click(object sender, EventArgs e)
+    {
+      // Ends the edit of the current row, so the last value typed reaches the table.
+      if (grdMessages.EndEdit())
+      {
+        bindingSource.EndEdit();
+        Close();
+        Dispose();
+      }
+    }
+
+    #endregion
+
+    #region Designer
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+      this.components = new Container();
+      this.grdMessages = new DataGridView();
+      this.colId = new DataGridViewTextBoxColumn();
+      this.colMessage = new DataGridViewTextBoxColumn();
+      this.btnOk = new Button();
+      this.bindingSource = new BindingSource(this.components);
+      ((ISupportInitialize)(this.grdMessages)).BeginInit();
+      ((ISupportInitialize)(this.bindingSource)).BeginInit();
+      this.SuspendLayout();
+      // 
+      // grdMessages
+      // 
+      this.grdMessages.AllowUserToAddRows = false;
+      this.grdMessages.AllowUserToDeleteRows = false;
+      this.grdMessages.AutoGenerateColumns = false;
+      this.grdMessages.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colMessage });
+      this.grdMessages.DataSource = this.bindingSource;
+      this.grdMessages.Location = new Point(12, 12);
+      this.grdMessages.Name = "grdMessages";
+      this.grdMessages.RowHeadersVisible = false;
+      this.grdMessages.Size = new Size(360, 250);
+      this.grdMessages.TabIndex = 0;
+      // 
+      // colId
+      // 
+      this.colId.DataPropertyName = "Id";
+      this.colId.HeaderText = "No.";
+      this.colId.Name = "colId";
+      this.colId.ReadOnly = true;
+      this.colId.Width = 40;
+      // 
+      // colMessage
+      // 
+      this.colMessage.DataPropertyName = "Message";
+      this.colMessage.HeaderText = "Message";
+      this.colMessage.Name = "colMessage";
+      this.colMessage.Width = 300;
+      // 
+      // btnOk
+      // 
+      this.btnOk.Location = new Point(297, 268);
+      this.btnOk.Name = "btnOk";
+      this.btnOk.Size = new Size(75, 23);
+      this.btnOk.TabIndex = 1;
+      this.btnOk.Text = "OK";
+      this.btnOk.UseVisualStyleBackColor = true;
+      this.btnOk.Click += new EventHandler(this.btnOk_Click);
+      // 
+      // PresetMessagesForm
+      // 
+      this.AutoScaleDimensions = new SizeF(6F, 13F);
+      this.AutoScaleMode = AutoScaleMode.Font;
+      this.ClientSize = new Size(384, 303);
+      this.Controls.Add(this.grdMessages);
+      this.Controls.Add(this.btnOk);
+      this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+      this.Name = "PresetMessagesForm";
+      this.ShowInTaskbar = false;
+      this.StartPosition = FormStartPosition.CenterScreen;
+      this.Text = "Preset Messages";
+      this.Load += new EventHandler(this.PresetMessagesForm_Load);
+      ((ISupportInitialize)(this.grdMessages)).EndInit();
+      ((ISupportInitialize)(this.bindingSource)).EndInit();
+      this.ResumeLayout(false);
+    }
+
+    #endregion
+
+    #endregion
+
+  }
+}
