@@ -380,15 +380,15 @@ namespace Galritro.UI
             // The "Hight" spelling is part of the table name and has to match the lookups in
             // ParseRapidWhileHeldBitMaps and SendRapidProgCommand.
             _bisHighPocsagRapid.DataSource = CreateTable("HightPocsagRapid");
-            chkHighPocsagRapid.DataBindings.Add("CheckState", _bisHighPocsagRapid, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
+            chkHighPocsagRapid.DataBindings.Add("Checked", _bisHighPocsagRapid, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             _bisLowWhileHeld = new BindingSource();
             _bisLowWhileHeld.DataSource = CreateTable("LowWhileHeld");
-            chkLowWhileHeld.DataBindings.Add("CheckState", _bisLowWhileHeld, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
+            chkLowWhileHeld.DataBindings.Add("Checked", _bisLowWhileHeld, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             _bisHighWhileHeld = new BindingSource();
             _bisHighWhileHeld.DataSource = CreateTable("HighWhileHeld");
-            chkHighWhileHeld.DataBindings.Add("CheckState", _bisHighWhileHeld, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
+            chkHighWhileHeld.DataBindings.Add("Checked", _bisHighWhileHeld, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         /// <summary>

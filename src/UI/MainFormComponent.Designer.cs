@@ -581,7 +581,7 @@ namespace Galritro.UI
             // chkLowEnabled
             // 
             this.chkLowEnabled.AutoSize = true;
-            this.chkLowEnabled.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowInputs, "Enabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.chkLowEnabled.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowInputs, "Enabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkLowEnabled.Location = new System.Drawing.Point(9, 181);
             this.chkLowEnabled.Name = "chkLowEnabled";
             this.chkLowEnabled.Size = new System.Drawing.Size(65, 17);
@@ -656,7 +656,7 @@ namespace Galritro.UI
             // chkLowPocsagRapid
             // 
             this.chkLowPocsagRapid.AutoSize = true;
-            this.chkLowPocsagRapid.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowPocsagRapid, "Enabled", true));
+            this.chkLowPocsagRapid.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowPocsagRapid, "Enabled", true));
             this.chkLowPocsagRapid.Location = new System.Drawing.Point(0, 0);
             this.chkLowPocsagRapid.Name = "chkLowPocsagRapid";
             this.chkLowPocsagRapid.Size = new System.Drawing.Size(93, 17);
@@ -729,7 +729,7 @@ namespace Galritro.UI
             // chkLowWdog
             // 
             this.chkLowWdog.AutoSize = true;
-            this.chkLowWdog.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowInputs, "WatchDogEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.chkLowWdog.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowInputs, "WatchDogEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkLowWdog.Location = new System.Drawing.Point(9, 204);
             this.chkLowWdog.Name = "chkLowWdog";
             this.chkLowWdog.Size = new System.Drawing.Size(138, 17);
