@@ -28,7 +28,7 @@ namespace Galritro.Tests
         /// <summary>
         /// Opens the main window as the program does, with the given port and RIC DB setting.
         /// </summary>
-        public static MainForm Start(string port = "", bool ricDb = false)
+        static MainForm Start(string port, bool ricDb)
         {
             Messages.Clear();
             Answers.Clear();
@@ -44,12 +44,23 @@ namespace Galritro.Tests
             return form;
         }
 
-        public static void Close(MainForm form)
+        /// <summary>
+        /// Runs a test on the main window and closes it after, whatever the outcome.
+        /// </summary>
+        public static void With(Action<MainForm> test, string port = "", bool ricDb = false)
         {
-            form.Close();
-            Get<SerialComms>(form, "_serialComms").Disconnect();
-            form.Dispose();
-            _timer.Dispose();
+            var form = Start(port, ricDb);
+            try
+            {
+                test(form);
+            }
+            finally
+            {
+                form.Close();
+                Get<SerialComms>(form, "_serialComms").Disconnect();
+                form.Dispose();
+                _timer.Dispose();
+            }
         }
 
         /// <summary>
