@@ -2889,8 +2889,7 @@ namespace Galritro.UI
 
         private void SendDefaultRicProgCmd()
         {
-            // This command has no carriage return, unlike the others.
-            var txd = "*" + SerialCmd.PSD_DB_DEF_RIC + "=" + psdDs.General[0].DefaultRic;
+            var txd = "*" + SerialCmd.PSD_DB_DEF_RIC + "=" + psdDs.General[0].DefaultRic + "\r";
             _currentTxd = txd;
             _currentCmd = SerialCmd.PSD_DB_DEF_RIC;
             _serialComms.Write(txd);
