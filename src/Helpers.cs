@@ -115,18 +115,26 @@ namespace Galritro
 				tb.ForeColor = Color.Black;
 		}
 		/// <summary>
-		/// Checks and pads an edited RIC code cell of a grid as the RIC text boxes are checked; a
-		/// bad code keeps the cell in edit.
+		/// Checks the edited RIC code cells of a grid as the RIC text boxes are checked: a bad code
+		/// keeps the cell in edit, a good one is padded to seven digits.
 		/// </summary>
-		public static void ValidateRicCell(DataGridView grid, DataGridViewCellValidatingEventArgs e)
+		public static void CheckRicCells(DataGridView grid)
 		{
-			TextBox tb = grid.EditingControl as TextBox;
-			if (tb == null || !grid.Columns[e.ColumnIndex].DataPropertyName.EndsWith("RicCode"))
-				return;
-			MainForm.PadTbRic(tb);
-			ValidateRicCode(tb, e);
-			e.Cancel = MainForm.FieldError(tb);
-			grid.Rows[e.RowIndex].ErrorText = e.Cancel ? StringLiterals.ValRicCode : String.Empty;
+			grid.CellValidating += (sender, e) =>
+			{
+				TextBox tb = grid.EditingControl as TextBox;
+				if (tb == null || !grid.Columns[e.ColumnIndex].DataPropertyName.EndsWith("RicCode"))
+					return;
+				ValidateRicCode(tb, e);
+				e.Cancel = MainForm.FieldError(tb);
+				grid.Rows[e.RowIndex].ErrorText = e.Cancel ? StringLiterals.ValRicCode : String.Empty;
+			};
+			grid.CellEndEdit += (sender, e) =>
+			{
+				DataGridViewCell cell = grid[e.ColumnIndex, e.RowIndex];
+				if (grid.Columns[e.ColumnIndex].DataPropertyName.EndsWith("RicCode"))
+					cell.Value = cell.Value.ToString().PadLeft(Globals.MaxRicChars, '0');
+			};
 		}
 	}
 }

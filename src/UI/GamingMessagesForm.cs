@@ -46,6 +46,8 @@ namespace Galritro.UI
     private void BindControls()
     {
       bindingSource.DataSource = _gamingMessages;
+      // The grid is bound once its source holds the rows, so that its columns map to them.
+      grdMessages.DataSource = bindingSource;
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -90,7 +92,6 @@ namespace Galritro.UI
       this.grdMessages.AllowUserToDeleteRows = false;
       this.grdMessages.AutoGenerateColumns = false;
       this.grdMessages.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colMessage });
-      this.grdMessages.DataSource = this.bindingSource;
       this.grdMessages.Location = new Point(12, 12);
       this.grdMessages.Name = "grdMessages";
       this.grdMessages.RowHeadersVisible = false;

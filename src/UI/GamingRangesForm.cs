@@ -49,6 +49,8 @@ namespace Galritro.UI
     private void BindControls()
     {
       bindingSource.DataSource = _gamingRanges;
+      // The grid is bound once its source holds the rows, so that its columns map to them.
+      grdRanges.DataSource = bindingSource;
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -96,7 +98,6 @@ namespace Galritro.UI
       this.grdRanges.AllowUserToDeleteRows = false;
       this.grdRanges.AutoGenerateColumns = false;
       this.grdRanges.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colEnabled, this.colLowerLimit, this.colUpperLimit, this.colRicDbEntry });
-      this.grdRanges.DataSource = this.bindingSource;
       this.grdRanges.Location = new Point(12, 12);
       this.grdRanges.Name = "grdRanges";
       this.grdRanges.RowHeadersVisible = false;

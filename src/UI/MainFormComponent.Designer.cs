@@ -482,7 +482,6 @@ namespace Galritro.UI
             this.mnuResendCalData.Name = "mnuResendCalData";
             this.mnuResendCalData.Size = new System.Drawing.Size(204, 22);
             this.mnuResendCalData.Text = "Restore Calibration Data";
-            this.mnuResendCalData.Visible = false;
             this.mnuResendCalData.Click += new System.EventHandler(this.OnMnuResendCalData_Click);
             // 
             // mnuResetToFactoryDefaults

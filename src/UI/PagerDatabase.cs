@@ -49,11 +49,9 @@ namespace Galritro.UI
     {
       bindingSource.DataSource = _psdDs.Tables[Globals.PagerDbTableName];
       colPagerType.DataSource = _psdDs.PagerType;
-    }
-
-    private void grdPagers_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-    {
-      Helpers.ValidateRicCell(grdPagers, e);
+      // The grid is bound once its source holds the rows, so that its columns map to them.
+      grdPagers.DataSource = bindingSource;
+      Helpers.CheckRicCells(grdPagers);
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -100,13 +98,11 @@ namespace Galritro.UI
       this.grdPagers.AllowUserToDeleteRows = false;
       this.grdPagers.AutoGenerateColumns = false;
       this.grdPagers.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colPagerType, this.colRicCode, this.colBeepLevel });
-      this.grdPagers.DataSource = this.bindingSource;
       this.grdPagers.Location = new Point(12, 12);
       this.grdPagers.Name = "grdPagers";
       this.grdPagers.RowHeadersVisible = false;
       this.grdPagers.Size = new Size(340, 400);
       this.grdPagers.TabIndex = 0;
-      this.grdPagers.CellValidating += new DataGridViewCellValidatingEventHandler(this.grdPagers_CellValidating);
       // 
       // colId
       // 

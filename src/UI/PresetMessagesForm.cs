@@ -47,6 +47,8 @@ namespace Galritro.UI
     {
       bindingSource.DataSource = _presetMessages;
       colMessage.MaxInputLength = Globals.MaxMsgLength;
+      // The grid is bound once its source holds the rows, so that its columns map to them.
+      grdMessages.DataSource = bindingSource;
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -91,7 +93,6 @@ namespace Galritro.UI
       this.grdMessages.AllowUserToDeleteRows = false;
       this.grdMessages.AutoGenerateColumns = false;
       this.grdMessages.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colMessage });
-      this.grdMessages.DataSource = this.bindingSource;
       this.grdMessages.Location = new Point(12, 12);
       this.grdMessages.Name = "grdMessages";
       this.grdMessages.RowHeadersVisible = false;

@@ -50,11 +50,9 @@ namespace Galritro.UI
     private void BindControls()
     {
       bindingSource.DataSource = _psdDs.RicTranslations;
-    }
-
-    private void grdTranslations_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-    {
-      Helpers.ValidateRicCell(grdTranslations, e);
+      // The grid is bound once its source holds the rows, so that its columns map to them.
+      grdTranslations.DataSource = bindingSource;
+      Helpers.CheckRicCells(grdTranslations);
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -103,13 +101,11 @@ namespace Galritro.UI
       this.grdTranslations.AllowUserToDeleteRows = false;
       this.grdTranslations.AutoGenerateColumns = false;
       this.grdTranslations.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colRxRicCode, this.colTxRicCode, this.colBeepLevel, this.colPrintOnTranslation, this.colCloseAckRelay });
-      this.grdTranslations.DataSource = this.bindingSource;
       this.grdTranslations.Location = new Point(12, 12);
       this.grdTranslations.Name = "grdTranslations";
       this.grdTranslations.RowHeadersVisible = false;
       this.grdTranslations.Size = new Size(470, 220);
       this.grdTranslations.TabIndex = 0;
-      this.grdTranslations.CellValidating += new DataGridViewCellValidatingEventHandler(this.grdTranslations_CellValidating);
       // 
       // colId
       // 

@@ -23,6 +23,8 @@ namespace Galritro.Tests
         public static DialogResult MessageAnswer = DialogResult.OK;
         static readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
         static readonly HashSet<Form> Answered = new HashSet<Form>();
+        /// <summary>What went wrong while answering a modal window, raised once it is closed.</summary>
+        static Exception _failure;
         static System.Windows.Forms.Timer _timer;
 
         /// <summary>
@@ -32,7 +34,14 @@ namespace Galritro.Tests
         {
             Messages.Clear();
             Answers.Clear();
+            _failure = null;
             MessageAnswer = DialogResult.OK;
+            // A new program starts from the firmware defaults.
+            FirmwareDefaultSettings.SN = "";
+            FirmwareDefaultSettings.CapabilitiesBitmap = 1;
+            FirmwareDefaultSettings.FreqMin = 140.0;
+            FirmwareDefaultSettings.FreqMax = 475.0;
+            FirmwareDefaultSettings.MaxInputs = 16;
             SetSetting("ComPort", port);
             SetSetting("Support1136", ricDb);
             _timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -84,7 +93,17 @@ namespace Galritro.Tests
                     form.DialogResult = MessageAnswer;
                 }
                 else
-                    Answers.Dequeue()(form);
+                {
+                    try
+                    {
+                        Answers.Dequeue()(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        _failure = ex;
+                        form.Close();
+                    }
+                }
             }
         }
 
@@ -120,11 +139,21 @@ namespace Galritro.Tests
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
+            Rethrow();
         }
 
         public static void Menu(MainForm form, string item)
         {
             Get<ToolStripMenuItem>(form, item).PerformClick();
+            Rethrow();
+        }
+
+        static void Rethrow()
+        {
+            var failure = _failure;
+            _failure = null;
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         /// <summary>
