@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Galritro.UI;
 using Xunit;
@@ -159,6 +161,205 @@ namespace Galritro.Tests
                 Ui.Menu(form, "aboutToolStripMenuItem1");
 
                 Assert.Equal("Galritro Ltd. 12-62 PSD 1.0.0", text);
+            });
+        }
+        static bool IsRed(Form dialog, string textBox)
+        {
+            return Ui.Get<TextBox>(dialog, textBox).ForeColor == Color.Red;
+        }
+
+        static void Choose(Form dialog, string comboBox, object value)
+        {
+            var combo = Ui.Get<ComboBox>(dialog, comboBox);
+            combo.SelectedItem = value;
+            Ui.Validate(combo);
+        }
+
+        [Fact]
+        public void GeneralOptionsReachTheDataSet()
+        {
+            Ui.With(form =>
+            {
+                Ui.Then(dialog =>
+                {
+                    Choose(dialog, "cmbDebouce", 300);
+                    Ui.Get<ComboBox>(dialog, "cmbChannelSpacing").SelectedValue = 625L;
+                    Ui.Validate(Ui.Get<ComboBox>(dialog, "cmbChannelSpacing"));
+                    Ui.Type(dialog, "txtFrequency", "150.00625");
+                    Ui.Type(dialog, "txtLeadIn", "2");
+                    Ui.Get<RadioButton>(dialog, "rdoBaud1200").Checked = true;
+                    Ui.Get<RadioButton>(dialog, "rdoSentResponseNone").Checked = true;
+                    Choose(dialog, "cmbMaxOnAir", 120);
+                    Ui.Get<ComboBox>(dialog, "cmbDuplicateReject").SelectedIndex = 5;
+                    Ui.Validate(Ui.Get<ComboBox>(dialog, "cmbDuplicateReject"));
+                    Ui.Get<CheckBox>(dialog, "chkEnableRicDbSupport").Checked = true;
+                    Ui.Click(dialog, "btnOk");
+                });
+                Ui.Menu(form, "mnuGeneral");
+
+                var general = Ui.Data(form).General[0];
+                Assert.Equal(new object[] { 300, 625L, 150.00625, 2.0, true, "0", 120, 5 },
+                    new object[] { general.Debounce, general.ChannelSpacingFk, general.Frequency, general.LeadIn, general.BaudRate1200, general.SentResponse, general.MaxOnAir, general.DuplicateReject });
+                Assert.True(Ui.Get<ToolStripMenuItem>(form, "mnu1136Support").Enabled);
+            });
+        }
+
+        [Fact]
+        public void FrequencyMustLieInTheUnitsRangeAndOnTheChannelSpacing()
+        {
+            Ui.With(form =>
+            {
+                var red = new bool[4];
+                var refused = false;
+                Ui.Then(dialog =>
+                {
+                    Ui.Type(dialog, "txtFrequency", "480");
+                    red[0] = IsRed(dialog, "txtFrequency");
+                    Ui.Type(dialog, "txtFrequency", "139.9875");
+                    red[1] = IsRed(dialog, "txtFrequency");
+                    // 12.5 kHz spacing: 150.00625 MHz is off the grid, 150.0125 MHz on it.
+                    Ui.Type(dialog, "txtFrequency", "150.00625");
+                    red[2] = IsRed(dialog, "txtFrequency");
+                    Ui.Click(dialog, "btnOk");
+                    refused = dialog.Visible;
+                    Ui.Type(dialog, "txtFrequency", "150.0125");
+                    red[3] = IsRed(dialog, "txtFrequency");
+                    Ui.Click(dialog, "btnOk");
+                });
+                Ui.Menu(form, "mnuGeneral");
+
+                Assert.Equal(new[] { true, true, true, false }, red);
+                Assert.True(refused);
+                Assert.Equal(150.0125, Ui.Data(form).General[0].Frequency);
+            });
+        }
+
+        [Fact]
+        public void WatchDogMessageAndTimeoutReachTheDataSet()
+        {
+            Ui.With(form =>
+            {
+                Ui.Then(dialog =>
+                {
+                    Ui.Get<ComboBox>(dialog, "cmbLowPagerType").SelectedValue = "CA";
+                    Ui.Validate(Ui.Get<ComboBox>(dialog, "cmbLowPagerType"));
+                    Ui.Type(dialog, "txtRicCode", "77");
+                    Ui.Type(dialog, "txtLowMessage", "Dog bark");
+                    Ui.Type(dialog, "txtWdogTimeout", "2.5");
+                    Ui.Click(dialog, "btnOk");
+                });
+                Ui.Menu(form, "mnuWatchdog");
+
+                var watchDog = (PsdDs.InputRow)Ui.Data(form).Tables["WatchDog"].Rows[0];
+                Assert.Equal(new object[] { "CA", "0000077", "Dog bark", 2.5 },
+                    new object[] { watchDog.PagerTypeFk, watchDog.RicCode, watchDog.Message, Ui.Data(form).General[0].WatchDogFreq });
+            });
+        }
+
+        [Fact]
+        public void WatchDogTimeoutBoundsAndNumericPagerMessage()
+        {
+            Ui.With(form =>
+            {
+                var red = new[] { "0", "0.05", "0.1", "720", "720.1" };
+                var refusedTimeout = false;
+                var refusedMessage = false;
+                Ui.Then(dialog =>
+                {
+                    Ui.Type(dialog, "txtLowMessage", "123");
+                    red = red.Select(timeout =>
+                    {
+                        Ui.Get<TextBox>(dialog, "txtWdogTimeout").Text = timeout;
+                        return IsRed(dialog, "txtWdogTimeout").ToString();
+                    }).ToArray();
+                    Ui.Click(dialog, "btnOk");
+                    refusedTimeout = dialog.Visible;
+                    Ui.Type(dialog, "txtWdogTimeout", "5");
+                    // The watch dog pages a numeric pager unless told otherwise.
+                    Ui.Type(dialog, "txtLowMessage", "Dog");
+                    Ui.Click(dialog, "btnOk");
+                    refusedMessage = dialog.Visible;
+                    Ui.Type(dialog, "txtLowMessage", "123-4 [5] U");
+                    Ui.Click(dialog, "btnOk");
+                });
+                Ui.Menu(form, "mnuWatchdog");
+
+                Assert.Equal(new[] { "False", "True", "False", "False", "True" }, red);
+                Assert.True(refusedTimeout);
+                Assert.True(refusedMessage);
+                Assert.Equal(StringLiterals.NumericPagerError, Ui.Messages.Single());
+                Assert.Equal("123-4 [5] U", ((PsdDs.InputRow)Ui.Data(form).Tables["WatchDog"].Rows[0]).Message);
+            });
+        }
+
+        [Fact]
+        public void DesktopPagerOptionsAndPeriodicMessagesReachTheDataSet()
+        {
+            Ui.With(form =>
+            {
+                Ui.Then(dialog =>
+                {
+                    Ui.Get<ComboBox>(dialog, "cmbRicMode").SelectedValue = 3;
+                    Ui.Get<CheckBox>(dialog, "chkEchoMsgs").Checked = true;
+                    Ui.Get<CheckBox>(dialog, "chkEnablePeriodicMsgs").Checked = true;
+                    Ui.Get<TextBox>(dialog, "txtRicPrefix").Text = "12";
+                    Ui.Get<TextBox>(dialog, "txtDescriptionPeriodicMsg1").Text = "Test";
+                    Ui.Get<TextBox>(dialog, "txtPeriodicMsg1").Text = "CA0123456 2 hello";
+                    Ui.Get<TextBox>(dialog, "txtDescriptionPeriodicMsg2").Text = "Night";
+                    Ui.Get<TextBox>(dialog, "txtPeriodicMsg2").Text = "CN1000001 4";
+                    Ui.Get<CheckBox>(dialog, "chkActiveOnStartup2").Checked = true;
+                    Ui.Get<TextBox>(dialog, "txtPeriodicMsgResendDelay").Text = "30";
+                    Ui.Click(dialog, "btnOk");
+                });
+                Ui.Menu(form, "mnuDesktopPager");
+
+                var ds = Ui.Data(form);
+                var options = ds.DesktopOptions[0];
+                Assert.Equal(new object[] { 3, true, true, "012", 30 },
+                    new object[] { options.RicModeFk, options.EchoDesktopMessages, options.EnablePeriodicMessages, options.RicPrefix, options.PeriodicMessageResendDelay });
+                Assert.Equal(new object[] { "Test", "CA0123456 2 hello", false, "Night", "CN1000001 4", true },
+                    new object[] { ds.PeriodicMessage[0].Description, ds.PeriodicMessage[0].Message, ds.PeriodicMessage[0].ActiveOnStartUp,
+                        ds.PeriodicMessage[1].Description, ds.PeriodicMessage[1].Message, ds.PeriodicMessage[1].ActiveOnStartUp });
+            });
+        }
+
+        [Fact]
+        public void DesktopPeriodicMessagePatternAndResendDelay()
+        {
+            Ui.With(form =>
+            {
+                var errors = new string[4];
+                Ui.Then(dialog =>
+                {
+                    var provider = Ui.Get<ErrorProvider>(dialog, "errorProvider");
+                    Ui.Get<CheckBox>(dialog, "chkEnablePeriodicMsgs").Checked = true;
+                    Ui.Get<TextBox>(dialog, "txtDescriptionPeriodicMsg1").Text = "One";
+                    Ui.Get<TextBox>(dialog, "txtDescriptionPeriodicMsg2").Text = "Two";
+                    Ui.Get<TextBox>(dialog, "txtPeriodicMsg2").Text = "cn1000001 1";
+                    Ui.Get<TextBox>(dialog, "txtPeriodicMsgResendDelay").Text = "5";
+                    var steps = new[]
+                    {
+                        // Pager code, a RIC starting 0 or 1, a space and a beep level 1 to 4.
+                        new[] { "txtPeriodicMsg1", "CA2123456 2", "txtPeriodicMsg1" },
+                        new[] { "txtPeriodicMsg1", "CA0123456 5", "txtPeriodicMsg1" },
+                        new[] { "txtPeriodicMsg1", "CA0123456 1 text", "txtPeriodicMsgResendDelay" },
+                        new[] { "txtPeriodicMsgResendDelay", "six", "txtPeriodicMsgResendDelay" },
+                    };
+                    for (var i = 0; i < steps.Length; i++)
+                    {
+                        Ui.Get<TextBox>(dialog, steps[i][0]).Text = steps[i][1];
+                        Ui.Click(dialog, "btnOk");
+                        errors[i] = provider.GetError(Ui.Get<TextBox>(dialog, steps[i][2]));
+                    }
+                    Ui.Get<TextBox>(dialog, "txtPeriodicMsgResendDelay").Text = "6";
+                    Ui.Click(dialog, "btnOk");
+                });
+                Ui.Menu(form, "mnuDesktopPager");
+
+                Assert.Equal(new[] { StringLiterals.DesktopPagerPeriodicMsgError, StringLiterals.DesktopPagerPeriodicMsgError,
+                    StringLiterals.DesktopPagerResendError, StringLiterals.DesktopPagerResendError }, errors);
+                Assert.Equal(6, Ui.Data(form).DesktopOptions[0].PeriodicMessageResendDelay);
+                Assert.Equal("CA0123456 1 text", Ui.Data(form).PeriodicMessage[0].Message);
             });
         }
     }

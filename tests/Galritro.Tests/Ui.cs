@@ -25,7 +25,11 @@ namespace Galritro.Tests
         static readonly HashSet<Form> Answered = new HashSet<Form>();
         /// <summary>What went wrong while answering a modal window, raised once it is closed.</summary>
         static Exception _failure;
-        static System.Windows.Forms.Timer _timer;
+        /// <summary>
+        /// Message boxes and dialogs have a timer each, since a timer does not tick again while a
+        /// dialog's answer opens a message box.
+        /// </summary>
+        static System.Windows.Forms.Timer _messageTimer, _dialogTimer;
 
         /// <summary>
         /// Opens the main window as the program does, with the given port and RIC DB setting.
@@ -44,9 +48,12 @@ namespace Galritro.Tests
             FirmwareDefaultSettings.MaxInputs = 16;
             SetSetting("ComPort", port);
             SetSetting("Support1136", ricDb);
-            _timer = new System.Windows.Forms.Timer { Interval = 50 };
-            _timer.Tick += AnswerModals;
-            _timer.Start();
+            _messageTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            _messageTimer.Tick += (sender, e) => AnswerModals(true);
+            _messageTimer.Start();
+            _dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            _dialogTimer.Tick += (sender, e) => AnswerModals(false);
+            _dialogTimer.Start();
             var form = new MainForm();
             form.Show();
             Application.DoEvents();
@@ -68,7 +75,8 @@ namespace Galritro.Tests
                 form.Close();
                 Get<SerialComms>(form, "_serialComms").Disconnect();
                 form.Dispose();
-                _timer.Dispose();
+                _messageTimer.Dispose();
+                _dialogTimer.Dispose();
             }
         }
 
@@ -80,13 +88,13 @@ namespace Galritro.Tests
             Answers.Enqueue(answer);
         }
 
-        static void AnswerModals(object sender, EventArgs e)
+        static void AnswerModals(bool messages)
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Modal || !form.Visible || !Answered.Add(form))
-                    continue;
                 var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (!form.Modal || !form.Visible || (text != null) != messages || !Answered.Add(form))
+                    continue;
                 if (text != null)
                 {
                     Messages.Add((string)text.GetValue(form));
