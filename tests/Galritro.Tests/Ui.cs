@@ -72,7 +72,8 @@ namespace Galritro.Tests
             }
             finally
             {
-                form.Close();
+                if (!form.IsDisposed)
+                    form.Close();
                 Get<SerialComms>(form, "_serialComms").Disconnect();
                 form.Dispose();
                 _messageTimer.Dispose();
