@@ -91,6 +91,8 @@ namespace Galritro.Tests
 
         static void AnswerModals(bool messages)
         {
+            // A file dialog shows the same window each time.
+            Answered.RemoveWhere(form => !form.Visible);
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             {
                 var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
