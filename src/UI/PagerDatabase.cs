@@ -48,7 +48,9 @@ namespace Galritro.UI
     private void BindControls()
     {
       bindingSource.DataSource = _psdDs.Tables[Globals.PagerDbTableName];
-      colPagerType.DataSource = _psdDs.PagerType;
+      // The pager codes themselves are listed: Mono's grid shows a cell's value, not a display text.
+      foreach (PsdDs.PagerTypeRow pagerType in _psdDs.PagerType)
+        colPagerType.Items.Add(pagerType.Id);
       // The grid is bound once its source holds the rows, so that its columns map to them.
       grdPagers.DataSource = bindingSource;
       Helpers.CheckRicCells(grdPagers);
@@ -117,8 +119,6 @@ namespace Galritro.UI
       this.colPagerType.DataPropertyName = "PagerTypeFk";
       this.colPagerType.HeaderText = "Pager Type";
       this.colPagerType.Name = "colPagerType";
-      this.colPagerType.DisplayMember = "Type";
-      this.colPagerType.ValueMember = "Id";
       this.colPagerType.Width = 110;
       // 
       // colRicCode
@@ -134,7 +134,7 @@ namespace Galritro.UI
       this.colBeepLevel.DataPropertyName = "BeepLevel";
       this.colBeepLevel.HeaderText = "Beep Level";
       this.colBeepLevel.Name = "colBeepLevel";
-      this.colBeepLevel.Items.AddRange(new object[] { 1, 2, 3, 4 });
+      this.colBeepLevel.Items.AddRange(new object[] { "1", "2", "3", "4" });
       this.colBeepLevel.Width = 80;
       // 
       // btnOk

@@ -136,7 +136,7 @@ namespace Galritro.UI
       this.colBeepLevel.DataPropertyName = "BeepLevel";
       this.colBeepLevel.HeaderText = "Beep Level";
       this.colBeepLevel.Name = "colBeepLevel";
-      this.colBeepLevel.Items.AddRange(new object[] { 1, 2, 3, 4 });
+      this.colBeepLevel.Items.AddRange(new object[] { "1", "2", "3", "4" });
       this.colBeepLevel.Width = 80;
       // 
       // colPrintOnTranslation
