@@ -17,10 +17,8 @@ namespace Galritro.Tests
     /// </summary>
     static class Ui
     {
-        /// <summary>The texts of the message boxes answered, oldest first.</summary>
+        /// <summary>The texts of the message boxes answered with OK, oldest first.</summary>
         public static readonly List<string> Messages = new List<string>();
-        /// <summary>What each message box is answered with.</summary>
-        public static DialogResult MessageAnswer = DialogResult.OK;
         static readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
         static readonly HashSet<Form> Answered = new HashSet<Form>();
         /// <summary>What went wrong while answering a modal window, raised once it is closed.</summary>
@@ -39,7 +37,6 @@ namespace Galritro.Tests
             Messages.Clear();
             Answers.Clear();
             _failure = null;
-            MessageAnswer = DialogResult.OK;
             // A new program starts from the firmware defaults.
             FirmwareDefaultSettings.SN = "";
             FirmwareDefaultSettings.CapabilitiesBitmap = 1;
@@ -101,7 +98,7 @@ namespace Galritro.Tests
                 if (text != null)
                 {
                     Messages.Add((string)text.GetValue(form));
-                    form.DialogResult = MessageAnswer;
+                    form.DialogResult = DialogResult.OK;
                 }
                 else
                 {
