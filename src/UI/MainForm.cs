@@ -2255,8 +2255,7 @@ namespace Galritro.UI
             // connection is made.
             mnuDesktopPager.Visible = SupportDesktopPager;
             mnuDiv07.Visible = SupportDesktopPager;
-            pnlLowRapidWhileHeld.Visible = SupportRapidAndWhileHeld;
-            pnlHighRapidWhileHeld.Visible = SupportRapidAndWhileHeld;
+            ToggleRapidWhileHeld(SupportRapidAndWhileHeld && cmbInput.SelectedIndex < 8);
         }
 
         #endregion
@@ -4000,16 +3999,16 @@ namespace Galritro.UI
             bisLowInputs.Position = pos;
             _bisHighInputs.Position = pos;
 
-            // The rapid and while-held tables have eight rows. Positions above 8 are clamped to 8.
-            var rwhPosition = pos > 8 ? 8 : pos;
+            // The rapid and while-held tables have eight rows. Positions above 7 are clamped to 7.
+            var rwhPosition = pos > 7 ? 7 : pos;
             // The rapid while held is zero based data
             bisLowPocsagRapid.Position = rwhPosition;
             _bisHighPocsagRapid.Position = rwhPosition;
             _bisLowWhileHeld.Position = rwhPosition;
             _bisHighWhileHeld.Position = rwhPosition;
-            // Rapid and while-held are shown only for the first nine positions, and only when the
-            // firmware supports them.
-            ToggleRapidWhileHeld(SupportRapidAndWhileHeld && (pos < 9));
+            // Rapid and while-held are shown only for the eight inputs that have a bit, and only
+            // when the firmware supports them.
+            ToggleRapidWhileHeld(SupportRapidAndWhileHeld && (pos < 8));
         }
 
         private void ToggleVoltageControls(bool show)
@@ -4246,9 +4245,9 @@ namespace Galritro.UI
             var cb = sender as CheckBox;
             if (cb.Checked)
             {
-                // The combo index is used directly as the row. At the battery position this is 16,
-                // but the tables have only eight rows.
-                var pos = cmbInput.SelectedIndex;
+                // The row the checkbox's own binding stands on, which is already the new one when
+                // a position change fires this.
+                var pos = cb.DataBindings["Checked"].BindingManagerBase.Position;
                 // The two while-held options exclude each other on the same input. Setting one
                 // clears the other, and its binding is refreshed so the checkbox updates.
                 if (cb.Name == "chkLowWhileHeld")

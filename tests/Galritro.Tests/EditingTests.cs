@@ -44,11 +44,6 @@ namespace Galritro.Tests
                     Assert.Equal("low five", Ui.Get<TextBox>(form, "txtLowMessage").Text);
                     Assert.Equal("high five", Ui.Get<TextBox>(form, "txtHighMessage").Text);
                     Assert.False(Ui.Get<TextBox>(form, "txtMinBattV").Visible);
-                    // While held is for one side of an input at a time.
-                    Click(Ui.Get<CheckBox>(form, "chkHighWhileHeld"));
-                    Click(Ui.Get<CheckBox>(form, "chkLowWhileHeld"));
-                    Assert.False(Ui.Get<CheckBox>(form, "chkHighWhileHeld").Checked);
-                    Assert.False((bool)Ui.Data(form).Tables["HighWhileHeld"].Rows[4][1]);
 
                     input.SelectedIndex = 16;
                     Assert.Equal("Battery Low", Ui.Get<GroupBox>(form, "grpLowInputs").Text);
@@ -56,6 +51,43 @@ namespace Galritro.Tests
                     Assert.True(Ui.Get<TextBox>(form, "txtMinBattV").Visible && Ui.Get<TextBox>(form, "txtMaxBattV").Visible);
                     Ui.Get<TextBox>(form, "txtLowMessage").Text = "battery low";
                     Assert.Equal("battery low", Ui.Data(form).Input[16].Message);
+                }, PsdUnit.Port);
+            }
+        }
+
+        [Fact]
+        public void WhileHeldIsForOneSideAndOnlyTheEightBitInputsShowIt()
+        {
+            using (new PsdUnit())
+            {
+                Ui.With(form =>
+                {
+                    var input = Ui.Get<ComboBox>(form, "cmbInput");
+                    var panel = Ui.Get<Panel>(form, "pnlLowRapidWhileHeld");
+                    var low = Ui.Get<CheckBox>(form, "chkLowWhileHeld");
+                    var high = Ui.Get<CheckBox>(form, "chkHighWhileHeld");
+                    input.SelectedIndex = 8;
+                    Ui.Connect(form);
+                    Assert.False(panel.Visible);
+
+                    input.SelectedIndex = 7;
+                    Assert.True(panel.Visible);
+                    Click(high);
+                    Click(low);
+                    Assert.False(high.Checked);
+                    Assert.False((bool)Ui.Data(form).Tables["HighWhileHeld"].Rows[7][1]);
+
+                    // On Windows the binding raises the handler when it moves the box onto input 8's
+                    // ticked row from input 9 or the battery; Mono does not, so the box is ticked again.
+                    foreach (var other in new[] { 8, 16 })
+                    {
+                        input.SelectedIndex = 0;
+                        input.SelectedIndex = other;
+                        Assert.False(panel.Visible || Ui.Get<Panel>(form, "pnlHighRapidWhileHeld").Visible);
+                        Click(low);
+                        Click(low);
+                        Assert.True(low.Checked);
+                    }
                 }, PsdUnit.Port);
             }
         }
