@@ -24,12 +24,14 @@ namespace Galritro
 			get 
 			{
 				double fwVersion = 0.0;
-				// The version text is assumed to follow " V" in SN; with SN " V1.23" this gives
-				// 1.23, Major 1 and Minor 23.
+				// The version text follows " V" in SN; with SN " V1.23" this gives 1.23, Major 1 and
+				// Minor 23. SN is padded with spaces so that a shorter version such as " V2.8" is
+				// read without running past its end.
 				if (!String.IsNullOrEmpty(SN))
 				{
 					int startVersion = SN.IndexOf(" V");
-					double.TryParse(SN.Substring(startVersion + 2,4),out fwVersion);
+					if (startVersion >= 0)
+						double.TryParse(SN.PadRight(startVersion + 6).Substring(startVersion + 2,4),out fwVersion);
 				}
 				
 				return fwVersion;
@@ -39,12 +41,13 @@ namespace Galritro
 		{
 			get 
 			{
-				// -1 is returned only for an empty SN; a failed parse yields 0.
+				// -1 is returned for an empty SN or one without " V"; a failed parse yields 0.
 				int major = -1;
 				if (!String.IsNullOrEmpty(SN))
 				{
 					int startVersion = SN.IndexOf(" V");
-					int.TryParse(SN.Substring(startVersion + 2,1),out major);
+					if (startVersion >= 0)
+						int.TryParse(SN.PadRight(startVersion + 3).Substring(startVersion + 2,1),out major);
 				}
 				
 				return major;
@@ -59,8 +62,9 @@ namespace Galritro
 				{
 					int startVersion = SN.IndexOf(" V");
 					// Minor skips the major digit and the dot, reading two characters from offset
-					// 4.
-					int.TryParse(SN.Substring(startVersion + 4,2),out minor);
+					// 4; a one-digit minor at the end of SN is read alone.
+					if (startVersion >= 0)
+						int.TryParse(SN.PadRight(startVersion + 6).Substring(startVersion + 4,2),out minor);
 				}
 				
 				return minor;

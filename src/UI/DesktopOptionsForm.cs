@@ -62,8 +62,9 @@ namespace Galritro.UI
                 _psdDs.DesktopOptions.EchoDesktopMessagesColumn.ColumnName, true);
             chkEchoMsgs.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
 
+            // Updated on every change, so the prefix that InputValidated pads reaches the row.
             txtRicPrefix.DataBindings.Add("Text", _psdDs.DesktopOptions,
-                _psdDs.DesktopOptions.RicPrefixColumn.ColumnName, true);
+                _psdDs.DesktopOptions.RicPrefixColumn.ColumnName, true, DataSourceUpdateMode.OnPropertyChanged);
             txtRicPrefix.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
 
             // This binding sets Checked on load, which raises CheckedChanged and enables

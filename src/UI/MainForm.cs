@@ -402,6 +402,10 @@ namespace Galritro.UI
             // same eight bit values as the source.
             var table = (PsdDs.RapidWhileHeldDataTable)psdDs.RapidWhileHeld.Copy();
             table.TableName = tableName;
+            // A copy made by an earlier population still holds the name, so it is removed first.
+            var oldTable = psdDs.Tables[tableName];
+            if (oldTable != null)
+                psdDs.Tables.Remove(oldTable);
             // Adding to the set makes the table reachable by name and places it in saved and
             // loaded XML as its own element.
             psdDs.Tables.Add(table);
@@ -1058,7 +1062,11 @@ namespace Galritro.UI
                 // PROG_MODE replies always go through the quiet-period timer, whatever _commsMode
                 // is. Because the command is tested first, a read or write always begins this way.
                 if (_currentCmd == SerialCmd.PROG_MODE)
+                {
+                    // Stop then Start restarts the quiet period for each chunk.
+                    _tmrProgModeTimer.Stop();
                     _tmrProgModeTimer.Start();
+                }
                 else
                 {
                     switch (_commsMode)
@@ -1066,6 +1074,7 @@ namespace Galritro.UI
                         case CommsMode.Programming:
                             // Write replies are parsed only after 100 ms of silence. Reads are
                             // parsed chunk by chunk as they arrive.
+                            _tmrProgTimer.Stop();
                             _tmrProgTimer.Start();
                             break;
 

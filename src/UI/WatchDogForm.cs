@@ -87,6 +87,8 @@ namespace Galritro.UI
     private bool FieldsValidated()
     {
       bool isValid = true;
+      // Cleared first so a field fixed since the last attempt no longer shows its old error.
+      _ep.Clear();
 
       if (!IsWdogValid())
       {

@@ -65,6 +65,22 @@ namespace Galritro.Tests
         }
 
         [Fact]
+        public void ShortVersionInTheSerialStringConnects()
+        {
+            using (new PsdUnit("PSD 12-62 V2.8"))
+            {
+                Ui.With(form =>
+                {
+                    Ui.Connect(form);
+
+                    Assert.EndsWith("< Connected >", form.Text);
+                    // V2.8 is 2.80, the first version with rapid and while held.
+                    Assert.True(Ui.Get<Panel>(form, "pnlLowRapidWhileHeld").Visible);
+                }, PsdUnit.Port);
+            }
+        }
+
+        [Fact]
         public void IncompatibleFirmwareIsRefused()
         {
             using (new PsdUnit("PSD 12-62 V1.50"))

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Galritro.UI;
 using Xunit;
@@ -74,6 +75,14 @@ namespace Galritro.Tests
                     Assert.Equal("battery", Row(form, "HighInputs", 16).Message);
                     Assert.Equal("0000333", Row(form, "DbPager", 3).RicCode);
                     Assert.True((bool)ds.Tables["HightPocsagRapid"].Rows[2][1]);
+
+                    // A file without the rapid and while-held rows gets them rebuilt.
+                    File.WriteAllText(path, Regex.Replace(File.ReadAllText(path), "<RapidWhileHeld>.*?</RapidWhileHeld>", "", RegexOptions.Singleline));
+                    AnswerFile(form, "ofdOpenFile", path);
+                    Ui.Menu(form, "loadToolStripMenuItem");
+
+                    Assert.Equal(8, ds.RapidWhileHeld.Count);
+                    Assert.False((bool)ds.Tables["HightPocsagRapid"].Rows[2][1]);
                 }, PsdUnit.Port);
             }
         }
