@@ -16,12 +16,6 @@ namespace Galritro
         private const int ProtocolSkyOldId = 3;
         private const int ProtocolSkyId = 4;
         private const int ProtocolGamingId = 7;
-        /// <summary>
-        /// Lead In and Lead Out upper bounds in seconds. They are used both for the red text colour
-        /// check and for the error message text.
-        /// </summary>
-        private const double LeadInMax = 10d;
-        private const double LeadOutMax = 30d;
 
         private ErrorProvider _ep;
 
@@ -218,13 +212,13 @@ namespace Galritro
            
             #region Debounce
             // Adds 20 items, 100 to 2000 in steps of 100.
-            PopulateCmbByFactor(20, 100, cmbDebouce);
+            PopulateCmbByFactor(Globals.MaxDebounceEntries, 100, cmbDebouce);
             #endregion
 
             #region Delay to retry
 
             cmbDelayRetry.Items.Add(StringLiterals.Batched);
-            PopulateCmb(30, cmbDelayRetry);
+            PopulateCmb(Globals.MaxDelayRetry, cmbDelayRetry);
 
             #endregion
 
@@ -233,7 +227,7 @@ namespace Galritro
             cmbMaxOnAir.Items.Add(StringLiterals.Forever);
             // Index 0 is "Forever", then 10..300 at indices 1..291. SetMaxOnAir and btnOk_Click
             // rely on this layout.
-            PopulateCmb(300, 10, cmbMaxOnAir);
+            PopulateCmb(Globals.MaxOnAir, 10, cmbMaxOnAir);
 
             #endregion
 
@@ -241,13 +235,13 @@ namespace Galritro
 
             // Item 0 sits before 1..300, so every index equals its value.
             cmbMaxOffAir.Items.Add(0);
-            PopulateCmb(300, cmbMaxOffAir);
+            PopulateCmb(Globals.MaxOffAir, cmbMaxOffAir);
             #endregion
 
             #region TNPP
             cmbTnppWatchdog.Items.Add(StringLiterals.Off);
             // Index 0 is "Off", then 3..9 at indices 1..7. SetTnppWatchdog relies on this.
-            PopulateCmb(9, 3, cmbTnppWatchdog);
+            PopulateCmb(Globals.MaxTnppWatchdog, 3, cmbTnppWatchdog);
             // Setting Checked here raises CheckedChanged, which saves the same value back to
             // Settings.
             chkEnableRicDbSupport.Checked = MainForm.RicDbEnabled;
@@ -257,7 +251,7 @@ namespace Galritro
             #region Duplicate Reject
 
             cmbDuplicateReject.Items.Add("Disabled");
-            PopulateCmb(60, cmbDuplicateReject);
+            PopulateCmb(Globals.MaxDuplicateAgeOut, cmbDuplicateReject);
             #endregion
 
             PopulateDeviation();
@@ -467,10 +461,10 @@ namespace Galritro
             string freqErrMsg = StringLiterals.ValValidValues + " " + FirmwareDefaultSettings.FreqMin + " " + StringLiterals.ValTo + " " + FirmwareDefaultSettings.FreqMax + ", " + StringLiterals.ValFreq;
             if (!IsFieldValid(txtFrequency, freqErrMsg))
                 return false;
-            string leadInErrMsg = StringLiterals.ValValidValues + " 0 " + StringLiterals.ValTo + " " + LeadInMax;
+            string leadInErrMsg = StringLiterals.ValValidValues + " 0 " + StringLiterals.ValTo + " " + Globals.MaxLeadIn;
             if (!IsFieldValid(txtLeadIn, leadInErrMsg))
                 return false;
-            string leadOutErrMsg = StringLiterals.ValValidValues + " 0 " + StringLiterals.ValTo + " " + LeadOutMax;
+            string leadOutErrMsg = StringLiterals.ValValidValues + " 0 " + StringLiterals.ValTo + " " + Globals.MaxLeadOut;
             if (!IsFieldValid(txtLeadOut, leadOutErrMsg))
                 return false;
             if (!IsFieldValid(txtDefaultRic, StringLiterals.ValRicCode))
@@ -530,7 +524,7 @@ namespace Galritro
         private void OnTxtLeadIn_TextChanged(object sender, EventArgs e)
         {
             TextBox txt = sender as TextBox;
-            ValidateLeadDelays(txt, LeadInMax);
+            ValidateLeadDelays(txt, Globals.MaxLeadIn);
         }
 
         private  void ValidateLeadDelays(TextBox tb, double maxVal)
@@ -548,9 +542,9 @@ namespace Galritro
             int val = 0;
             // Text that does not parse leaves 0, which fails the 1..253 range.
             int.TryParse(txtGamingTransmissionCount.Text, out val);
-            if (val < 1 || val > 253)
+            if (val < Globals.GamingMinTxCount || val > Globals.GamingMaxTxCount)
             {
-                _ep.SetError(txtGamingTransmissionCount, string.Format(StringLiterals.GamingParamError, 1, 253));
+                _ep.SetError(txtGamingTransmissionCount, string.Format(StringLiterals.GamingParamError, Globals.GamingMinTxCount, Globals.GamingMaxTxCount));
                 // Cancelling the event keeps focus in the box until the value is in range. Clear
                 // removes every error icon on the form, not only this one.
                 e.Cancel = true;
@@ -563,9 +557,9 @@ namespace Galritro
         {
             int val = 0;
             int.TryParse(txtGamingTransmissionDelay.Text, out val);
-            if (val < 1 || val > 253)
+            if (val < Globals.GamingMinTxDelay || val > Globals.GamingMaxTxDelay)
             {
-                _ep.SetError(txtGamingTransmissionDelay, string.Format(StringLiterals.GamingParamError, 1, 253));
+                _ep.SetError(txtGamingTransmissionDelay, string.Format(StringLiterals.GamingParamError, Globals.GamingMinTxDelay, Globals.GamingMaxTxDelay));
                 e.Cancel = true;
             }
             else
@@ -575,7 +569,7 @@ namespace Galritro
         private void txtLeadOut_TextChanged(object sender, EventArgs e)
         {
             TextBox txt = sender as TextBox;
-            ValidateLeadDelays(txt, LeadOutMax);
+            ValidateLeadDelays(txt, Globals.MaxLeadOut);
         }
 
         private void OnCmbChannelSpacing_SelectedIndexChanged(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace Galritro
 	{
 		public static string GetAboutFilePath()
 		{
-			return Directory.GetCurrentDirectory()+ @"\about.sal";
+			return Directory.GetCurrentDirectory()+ @"\" + Globals.AboutFile;
 		}
 		/// <summary>
 		/// Returns true for an empty string, since nothing matches the pattern.
@@ -80,7 +80,7 @@ namespace Galritro
 		    // 0x1FFFF8 = 2097144
 		    // 0x1EA270 = 2007664 - 0x1EA277 = 2007671
 			// 0x1F3480 = 2045056 - 0x1F3487 = 2045063
-			if (ric >= 0x1FFFF8)
+			if (ric >= Globals.MaxRic)
 			    return true;
             if (ric >= 0x1EA270 && ric <= 0x1EA277)
                 return true;

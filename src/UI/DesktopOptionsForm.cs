@@ -111,8 +111,9 @@ namespace Galritro.UI
             {
                 errorProvider.SetError(txtRicPrefix, "Ric prefix is not formatted correctly.");
                 return false;
-            }            // validate periodic messages
+            }
 
+            // validate periodic messages
             // When periodic messages are disabled, descriptions, messages and delay are not
             // checked at all, yet OnBtnOk_Click still writes them back.
             if (chkEnablePeriodicMsgs.Checked)

@@ -27,7 +27,7 @@ namespace Galritro.UI
         /// abandoned. ParseTxData decrements it on each failed reply and ResetVars puts it back to
         /// 2, so one command is tried at most three times.
         /// </summary>
-        private int _retriesRemaining = 2;
+        private int _retriesRemaining = Globals.MaxRetries;
 
         #region Constructor
 
@@ -148,7 +148,7 @@ namespace Galritro.UI
 
             // The last row holds the battery settings
             for (var index = 0; index < FirmwareDefaultSettings.MaxInputs + 1; index++)
-                psdDs.Input.AddInputRow(1, "1234567", String.Empty, false, 1, false, 2, "CA");
+                psdDs.Input.AddInputRow(1, Globals.DefaultRic, String.Empty, false, 1, false, 2, Globals.AlphaNumericId);
 
             // Copies Input only after all MaxInputs + 1 rows exist, so that HighInputs has the
             // same row count and the same battery row at the end.
@@ -171,7 +171,7 @@ namespace Galritro.UI
             // 497-512.
             var lowerLimit = 1;
             var upperLimit = 16;
-            for (var index = 0; index < 32; index++)
+            for (var index = 0; index < Globals.GamingMaxRangeEntries; index++)
             {
                 psdDs.GamingRange.AddGamingRangeRow(lowerLimit, upperLimit, 0, false);
                 lowerLimit += 16;
@@ -186,8 +186,8 @@ namespace Galritro.UI
         {
             // Eight translation rows, numbered 1 to 8. This matches the eight PSD_TNPP_TRANSLATE
             // reads and writes.
-            for (var index = 1; index < 9; index++)
-                psdDs.RicTranslations.AddRicTranslationsRow(index, "1234567", "1234567", 1, false, true);
+            for (var index = 1; index <= Globals.MaxTnppTranslationEntries; index++)
+                psdDs.RicTranslations.AddRicTranslationsRow(index, Globals.DefaultRic, Globals.DefaultRic, 1, false, true);
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace Galritro.UI
         {
             // Tables.Remove throws when the table does not belong to the set, so the null check is
             // needed the first time, before HighInputs exists.
-            var table = psdDs.Tables["HighInputs"];
+            var table = psdDs.Tables[Globals.HighInputTableName];
             if (table != null)
                 psdDs.Tables.Remove(table);
 
@@ -240,8 +240,8 @@ namespace Galritro.UI
         private void CreateDefaultValues()
         {
             // Limits input messages to 40 characters. The designer sets the same limit.
-            txtHighMessage.MaxLength = 40;
-            txtLowMessage.MaxLength = 40;
+            txtHighMessage.MaxLength = Globals.MaxMsgLength;
+            txtLowMessage.MaxLength = Globals.MaxMsgLength;
 
             // The lookup tables below are filled only here, once per form load. PopulateInputs and
             // the other Populate methods never clear them.
@@ -267,8 +267,8 @@ namespace Galritro.UI
 
             // The pager type Ids are the two-letter codes written before every RIC on the wire.
             // The case of the code is changed according to the baud rate.
-            psdDs.PagerType.Rows.Add(new object[] { "CA", "Alpha Numeric" });
-            psdDs.PagerType.Rows.Add(new object[] { "CN", "Numeric" });
+            psdDs.PagerType.Rows.Add(new object[] { Globals.AlphaNumericId, PagerType.AlphaNumeric });
+            psdDs.PagerType.Rows.Add(new object[] { Globals.NumericId, PagerType.Numeric });
 
             // Initial input states: 0 is low, 1 is high, 2 is current. The Id is sent as one digit
             // inside every input command.
@@ -309,8 +309,8 @@ namespace Galritro.UI
             // The watchdog page reuses the Input row layout, but only its pager type, RIC, beep
             // level and message are read and written.
             var table = new PsdDs.InputDataTable();
-            table.TableName = "WatchDog";
-            table.AddInputRow(1, "1234567", String.Empty, false, 0, false, 2, "CN");
+            table.TableName = Globals.WatchDogDbTableName;
+            table.AddInputRow(1, Globals.DefaultRic, String.Empty, false, 0, false, 2, Globals.NumericId);
             psdDs.Tables.Add(table);
         }
 
@@ -321,8 +321,8 @@ namespace Galritro.UI
         {
             // One options row and two periodic message rows. The desktop commands always address
             // index 0 and 1.
-            psdDs.DesktopOptions.AddDesktopOptionsRow(false, 0, "CA", 512, "000", 6, false);
-            for (var index = 1; index <= 2; index++)
+            psdDs.DesktopOptions.AddDesktopOptionsRow(false, 0, Globals.AlphaNumericId, 512, "000", 6, false);
+            for (var index = 1; index <= Globals.MaxDesktopPeriodicMsgs; index++)
                 psdDs.PeriodicMessage.AddPeriodicMessageRow(String.Empty, String.Empty, false);
 
             // The RIC mode Id is the row position, from 0 to 3, and it is written as the first
@@ -340,7 +340,7 @@ namespace Galritro.UI
         {
             // Ten preset messages, indexes 0 to 9. This matches the PSD_DB_MESSAGE read and write
             // loops.
-            for (var index = 0; index < 10; index++)
+            for (var index = 0; index < Globals.MaxPresetMessages; index++)
                 psdDs.PresetMessages.AddPresetMessagesRow(String.Empty);
         }
 
@@ -351,7 +351,7 @@ namespace Galritro.UI
         {
             // The gaming message Ids are the strings "0" to "9". They are written as a separate
             // field from the index.
-            for (var index = 0; index < 10; index++)
+            for (var index = 0; index < Globals.GamingMaxMessages; index++)
                 psdDs.GamingMessages.AddGamingMessagesRow(index.ToString(), String.Empty);
         }
 
@@ -363,9 +363,9 @@ namespace Galritro.UI
             // One hundred database entries, indexes 0 to 99. The read and write loops send these
             // 0-based indexes unchanged.
             var table = new PsdDs.InputDataTable();
-            table.TableName = "DbPager";
-            for (var index = 0; index < 100; index++)
-                table.AddInputRow(1, "1234567", String.Empty, false, 0, false, 2, "CN");
+            table.TableName = Globals.PagerDbTableName;
+            for (var index = 0; index < Globals.MaxDbEntries; index++)
+                table.AddInputRow(1, Globals.DefaultRic, String.Empty, false, 0, false, 2, Globals.NumericId);
             psdDs.Tables.Add(table);
         }
 
@@ -379,15 +379,15 @@ namespace Galritro.UI
             _bisHighPocsagRapid = new BindingSource();
             // The "Hight" spelling is part of the table name and has to match the lookups in
             // ParseRapidWhileHeldBitMaps and SendRapidProgCommand.
-            _bisHighPocsagRapid.DataSource = CreateTable("HightPocsagRapid");
+            _bisHighPocsagRapid.DataSource = CreateTable(Globals.HighPocsagRapidTableName);
             chkHighPocsagRapid.DataBindings.Add("Checked", _bisHighPocsagRapid, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             _bisLowWhileHeld = new BindingSource();
-            _bisLowWhileHeld.DataSource = CreateTable("LowWhileHeld");
+            _bisLowWhileHeld.DataSource = CreateTable(Globals.LowWhileHeldTableName);
             chkLowWhileHeld.DataBindings.Add("Checked", _bisLowWhileHeld, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             _bisHighWhileHeld = new BindingSource();
-            _bisHighWhileHeld.DataSource = CreateTable("HighWhileHeld");
+            _bisHighWhileHeld.DataSource = CreateTable(Globals.HighWhileHeldTableName);
             chkHighWhileHeld.DataBindings.Add("Checked", _bisHighWhileHeld, "Enabled", true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
@@ -420,7 +420,7 @@ namespace Galritro.UI
             // The high inputs copy the Input schema and rows, so the high side starts as a
             // duplicate of the low side defaults.
             var table = (PsdDs.InputDataTable)psdDs.Input.Copy();
-            table.TableName = "HighInputs";
+            table.TableName = Globals.HighInputTableName;
             psdDs.Tables.Add(table);
 
             _bisHighInputs = new BindingSource();
@@ -476,17 +476,17 @@ namespace Galritro.UI
 
             // 100 ms quiet period. Each new data chunk during programming restarts it, and the
             // reply is parsed only once it elapses.
-            _tmrProgTimer = new System.Timers.Timer(100);
+            _tmrProgTimer = new System.Timers.Timer(Globals.ProgramInterval);
             _tmrProgTimer.Elapsed += OnProgTimer_Elapsed;
 
             // Five seconds without ResetTimeout being called is taken as the unit not responding,
             // and the current operation is abandoned.
-            _tmrTimeout = new System.Timers.Timer(5000);
+            _tmrTimeout = new System.Timers.Timer(Globals.ReadTimeOut);
             _tmrTimeout.Elapsed += OnTimeoutTimer_Elapsed;
 
             // The same 100 ms quiet period, used only for PROG_MODE replies, because that reply is
             // handled by ParseProgMode and not by the read or write parsers.
-            _tmrProgModeTimer = new System.Timers.Timer(100);
+            _tmrProgModeTimer = new System.Timers.Timer(Globals.ProgramInterval);
             _tmrProgModeTimer.Elapsed += OnProgModeTimer_Elapsed;
 
             // The default tables have to exist before ToggleProtocolSupport reads General[0].
@@ -538,7 +538,7 @@ namespace Galritro.UI
             tspProgressBar.Value = 0;
 
             // Progress Bar to count the amount of messages sent
-            tspProgressBar.Maximum = 205;
+            tspProgressBar.Maximum = (int)ProgressBarMax.Gaming;
 
             ResetTimeout();
 
@@ -835,7 +835,7 @@ namespace Galritro.UI
             // zero.
             var freq = Convert.ToDouble(rxData);
             if (freq > 0)
-                freq = Convert.ToDouble(freq/60);
+                freq = freq/60;
 
             psdDs.General[0].WatchDogFreq = freq;
         }
@@ -879,9 +879,9 @@ namespace Galritro.UI
 
             // The unit sends "A" for alphanumeric. Any other value is taken as numeric.
             if (rxArray[1] == "A")
-                psdDs.DesktopOptions[0].DefaultPagerTypeFk = "CA";
+                psdDs.DesktopOptions[0].DefaultPagerTypeFk = Globals.AlphaNumericId;
             else
-                psdDs.DesktopOptions[0].DefaultPagerTypeFk = "CN";
+                psdDs.DesktopOptions[0].DefaultPagerTypeFk = Globals.NumericId;
 
             // "0" selects 512 baud. Any other value selects 1200.
             if (rxArray[2] == "0")
@@ -973,12 +973,12 @@ namespace Galritro.UI
             // parameter error.
             var hasErrors = false;
             var error = String.Empty;
-            if (data.Contains("ERROR"))
+            if (data.Contains(Globals.ERROR))
             {
                 error = StringLiterals.ParamaterError + " " + _currentTxd;
                 hasErrors = true;
             }
-            else if (data.Contains("Syntax Error"))
+            else if (data.Contains(Globals.SyntaxError))
             {
                 error = StringLiterals.CommandUnrecognisedError + " " + _currentTxd;
                 hasErrors = true;
@@ -1010,15 +1010,15 @@ namespace Galritro.UI
             errMsg = error;
             // Only an exact "OK" counts as success, so a reply with extra characters is treated as
             // a fault.
-            if (data.Equals("OK"))
+            if (data.Equals(Globals.ProgOk))
                 return false;
             // Any reply to the checksum command is accepted. It never triggers a retry or stops
             // the write.
             if (_currentCmd == SerialCmd.PSD_CHECKSUM_SET) // its a possible checksum position error so ignore fault
                 return false;
-            if (data.Contains("ERROR"))
+            if (data.Contains(Globals.ERROR))
                 error = StringLiterals.ParamaterError + " <TX>" + _currentTxd.Trim() + "<RX>" + data;
-            else if (data.Contains("Syntax Error"))
+            else if (data.Contains(Globals.SyntaxError))
                 error = StringLiterals.CommandUnrecognisedError + "<TX>" + _currentTxd.Trim() + "<RX>" + data;
             else
                 error = "<TX>" + _currentTxd.Trim() + " <RX>" + data + " " + StringLiterals.FormatError;
@@ -1141,7 +1141,7 @@ namespace Galritro.UI
             _isValidating = false;
             _serialComms.IsListening = false;
             _isValidatingCalibrationData = false;
-            _retriesRemaining = 2;
+            _retriesRemaining = Globals.MaxRetries;
             _retryRequired = false;
         }
 
@@ -1188,7 +1188,7 @@ namespace Galritro.UI
                         _tmrTimeout.Stop();
 
                         // The reply is accepted only if it contains "12-62".
-                        if (rxData.Contains("12-62"))
+                        if (rxData.Contains(Globals.SignOnId))
                         {
                             FirmwareDefaultSettings.SN = rxData;
                             if (IsFirmwareCompatible(rxData))
@@ -1465,7 +1465,7 @@ namespace Galritro.UI
                         ParseDesktopPeriodic(rxData);
                     ResetTimeout();
                     _dsInputIndex++;
-                    if (_dsInputIndex < 2)
+                    if (_dsInputIndex < Globals.MaxDesktopPeriodicMsgs)
                         SendReadCmd(SerialCmd.PSD_DESKTOP_PERIODIC, "=" + _dsInputIndex);
                     else
                     {
@@ -1506,7 +1506,7 @@ namespace Galritro.UI
                         ParseRicTranslations(rxData);
                     ResetTimeout();
                     _dsInputIndex++;
-                    if (_dsInputIndex < 8)
+                    if (_dsInputIndex < Globals.MaxTnppTranslationEntries)
                         SendReadCmd(SerialCmd.PSD_TNPP_TRANSLATE, "=" + (_dsInputIndex + 1));
                     else
                     {
@@ -1519,7 +1519,7 @@ namespace Galritro.UI
                     // Reads the high input at _dsInputIndex + 1. After the last regular input the
                     // index jumps to 16, so position 17 is read into row 16, the battery row.
                     if (!hasErrors)
-                        ParseInput(rxData, "HighInputs");
+                        ParseInput(rxData, Globals.HighInputTableName);
                     ResetTimeout();
                     _dsInputIndex++;
                     if (_dsInputIndex < FirmwareDefaultSettings.MaxInputs)
@@ -1538,7 +1538,7 @@ namespace Galritro.UI
                         {
                             // 16 is the battery row. PopulateInputs makes MaxInputs + 1 rows, so
                             // row 16 exists only when MaxInputs is at least 16.
-                            _dsInputIndex = 16;
+                            _dsInputIndex = Globals.MaxInputs;
                             SendReadCmd(SerialCmd.PSD_INPUT_H, "=" + (_dsInputIndex + 1));
                         }
                     }
@@ -1546,7 +1546,7 @@ namespace Galritro.UI
 
                 case SerialCmd.PSD_INPUT_L:
                     if (!hasErrors)
-                        ParseInput(rxData, "Input");
+                        ParseInput(rxData, Globals.LowInputTableName);
                     ResetTimeout();
                     _dsInputIndex++;
                     // The 1-based position that goes with the row about to be read.
@@ -1564,7 +1564,7 @@ namespace Galritro.UI
                         }
                         else
                         {
-                            _dsInputIndex = 16;
+                            _dsInputIndex = Globals.MaxInputs;
                             SendReadCmd(SerialCmd.PSD_INPUT_L, "=" + (_dsInputIndex + 1));
                         }
                     }
@@ -1575,7 +1575,7 @@ namespace Galritro.UI
                         ParseDbEntry(rxData);
                     ResetTimeout();
                     _dsInputIndex++;
-                    if (_dsInputIndex < 100)
+                    if (_dsInputIndex < Globals.MaxDbEntries)
                         SendReadCmd(SerialCmd.PSD_DB_ENTRY, "=" + _dsInputIndex);
                     else
                     {
@@ -1589,7 +1589,7 @@ namespace Galritro.UI
                         ParseDbMessage(rxData);
                     ResetTimeout();
                     _dsInputIndex++;
-                    if (_dsInputIndex < 10)
+                    if (_dsInputIndex < Globals.MaxPresetMessages)
                         SendReadCmd(SerialCmd.PSD_DB_MESSAGE, "=" + _dsInputIndex);
                     else
                     {
@@ -1624,7 +1624,7 @@ namespace Galritro.UI
                         ParseGamingRange(rxData);
                     ResetTimeout();
                     _dsInputIndex++;
-                    if (_dsInputIndex < 32)
+                    if (_dsInputIndex < Globals.GamingMaxRangeEntries)
                         SendReadCmd(SerialCmd.PSD_GAMING_RANGE, "=" + (_dsInputIndex));
                     else
                     {
@@ -1638,7 +1638,7 @@ namespace Galritro.UI
                         ParseGamingMessage(rxData);
                     ResetTimeout();
                     _dsInputIndex++;
-                    if (_dsInputIndex < 10)
+                    if (_dsInputIndex < Globals.GamingMaxMessages)
                         SendReadCmd(SerialCmd.PSD_GAMING_MESSAGE, "=" + (_dsInputIndex));
                     else
                         EndRead();
@@ -1660,7 +1660,7 @@ namespace Galritro.UI
 
             // Matched by substring, so any serial string that contains "V2.10" or "V2.12"
             // qualifies.
-            var oldFirmware = "V2.10,V2.12".Split(',');
+            var oldFirmware = Globals.LegacyVersions.Split(',');
             foreach (var item in oldFirmware)
                 if (rxData.Contains(item))
                     return FirmwareDefaultSettings.CapabilitiesBitmap != defaultProtocols;
@@ -1740,10 +1740,10 @@ namespace Galritro.UI
             SetStatus(StringLiterals.ValidationStarted);
 
             ValidateGeneralProgData();
-            ValidateInputsProgData("Input");
-            ValidateInputsProgData("HighInputs");
-            ValidateInputsProgData("DbPager");
-            ValidateInputsProgData("WatchDog");
+            ValidateInputsProgData(Globals.LowInputTableName);
+            ValidateInputsProgData(Globals.HighInputTableName);
+            ValidateInputsProgData(Globals.PagerDbTableName);
+            ValidateInputsProgData(Globals.WatchDogDbTableName);
             // The preset messages are checked when either the RIC database setting is on or Gaming
             // is supported.
             var isGamingEnabled = IsProtocolSupported(Protocol.Gaming);
@@ -1891,19 +1891,19 @@ namespace Galritro.UI
             var hint = String.Empty;
             switch (tableName)
             {
-                case "Input":
+                case Globals.LowInputTableName:
                     hint = "Low Input";
                     break;
 
-                case "HighInputs":
+                case Globals.HighInputTableName:
                     hint = "High Input";
                     break;
 
-                case "DbPager":
+                case Globals.PagerDbTableName:
                     hint = "DB Entry";
                     break;
 
-                case "WatchDog":
+                case Globals.WatchDogDbTableName:
                     hint = "Watch Dog";
                     break;
             }
@@ -2209,8 +2209,8 @@ namespace Galritro.UI
 
             // The first field is the low bitmap and the second the high one. The rapid low bitmap
             // goes into RapidWhileHeld itself.
-            DecodeRapidWhileHeld(lowBitMap, isRapid ? "RapidWhileHeld" : "LowWhileHeld");
-            DecodeRapidWhileHeld(hightBitmap, isRapid ? "HightPocsagRapid" : "HighWhileHeld");
+            DecodeRapidWhileHeld(lowBitMap, isRapid ? Globals.LowPocsagRapidTableName : Globals.LowWhileHeldTableName);
+            DecodeRapidWhileHeld(hightBitmap, isRapid ? Globals.HighPocsagRapidTableName : Globals.HighWhileHeldTableName);
         }
 
         /// <summary>
@@ -2373,7 +2373,7 @@ namespace Galritro.UI
         {
             // A lower-case "cn" or "ca" at the start means 1200 baud. An upper-case code means
             // 512.
-            var baud1200 = rxd.StartsWith("CN".ToLower()) || rxd.StartsWith("CA".ToLower());
+            var baud1200 = rxd.StartsWith(Globals.NumericId.ToLower()) || rxd.StartsWith(Globals.AlphaNumericId.ToLower());
             psdDs.General[0].BaudRate1200 = baud1200;
         }
 
@@ -2390,10 +2390,6 @@ namespace Galritro.UI
         {
             try
             {
-                const int beepLevel = 1;
-                const string pagerType = "CA";
-                const string ricCode = "1234567";
-                var message = String.Empty;
                 // Fixed-position reply: enabled flag at 0, watchdog at 2, count at 4, initial
                 // state at 6, pager type at 8-9, RIC at 10-16, beep at 18, message from 20.
                 var isEnabled = rxData.StartsWith("1");
@@ -2403,17 +2399,16 @@ namespace Galritro.UI
                 // Lower-cased before the compare, so either case of "ca" is read as alphanumeric.
                 // Anything else is numeric.
                 var pagerTypeStr = rxData.Substring(8, 2).ToLower();
-                var pType = pagerType;
-                if (pagerTypeStr.Equals("CA".ToLower()))
-                    pType = "CA";
+                string pType;
+                if (pagerTypeStr.Equals(Globals.AlphaNumericId.ToLower()))
+                    pType = Globals.AlphaNumericId;
                 else
-                    pType = "CN";
+                    pType = Globals.NumericId;
                 var ric = rxData.Substring(10, 7);
-                var beep = beepLevel;
-                beep = Convert.ToInt32(rxData.Substring(18, 1));
+                var beep = Convert.ToInt32(rxData.Substring(18, 1));
                 // A reply of exactly 20 characters passes the length check and gives an empty
                 // message.
-                message = rxData.Length < 20 ? "" : rxData.Substring(20);
+                var message = rxData.Length < 20 ? "" : rxData.Substring(20);
 
                 // Writes into the row at _dsInputIndex, the 0-based position matching the 1-based
                 // input number sent in the query.
@@ -2440,24 +2435,19 @@ namespace Galritro.UI
         {
             try
             {
-                const int beepLevel = 1;
-                const string pagerType = "CA";
-                const string ricCode = "1234567";
-                var message = String.Empty;
                 string pType;
                 // Reply layout: pager code at 0-1, RIC at 2-8, beep at 10, message from 12.
-                if (rxData.ToLower().StartsWith("CA".ToLower()))
-                    pType = "CA";
+                if (rxData.ToLower().StartsWith(Globals.AlphaNumericId.ToLower()))
+                    pType = Globals.AlphaNumericId;
                 else
-                    pType = "CN";
+                    pType = Globals.NumericId;
                 // The 7-character RIC follows the 2-character pager code directly, with no
                 // separator.
                 var ric = rxData.Substring(2, 7);
-                var beep = beepLevel;
-                beep = Convert.ToInt32(rxData.Substring(10, 1));
-                message = rxData.Length < 12 ? "" : rxData.Substring(12);
+                var beep = Convert.ToInt32(rxData.Substring(10, 1));
+                var message = rxData.Length < 12 ? "" : rxData.Substring(12);
 
-                var row = (PsdDs.InputRow)psdDs.Tables["WatchDog"].Rows[0];
+                var row = (PsdDs.InputRow)psdDs.Tables[Globals.WatchDogDbTableName].Rows[0];
 
                 row.PagerTypeFk = pType;
                 row.RicCode = ric;
@@ -2474,20 +2464,16 @@ namespace Galritro.UI
         {
             try
             {
-                const int beepLevel = 1;
-                const string pagerType = "CA";
-                const string ricCode = "1234567";
                 string pType;
-                if (rxData.ToLower().StartsWith("CA".ToLower()))
-                    pType = "CA";
+                if (rxData.ToLower().StartsWith(Globals.AlphaNumericId.ToLower()))
+                    pType = Globals.AlphaNumericId;
                 else
-                    pType = "CN";
+                    pType = Globals.NumericId;
                 // The same layout as the watchdog reply, but without a message part.
                 var ric = rxData.Substring(2, 7);
-                var beep = beepLevel;
-                beep = Convert.ToInt32(rxData.Substring(10, 1));
+                var beep = Convert.ToInt32(rxData.Substring(10, 1));
 
-                var row = (PsdDs.InputRow)psdDs.Tables["DbPager"].Rows[_dsInputIndex];
+                var row = (PsdDs.InputRow)psdDs.Tables[Globals.PagerDbTableName].Rows[_dsInputIndex];
 
                 row.PagerTypeFk = pType;
                 row.RicCode = ric;
@@ -2589,14 +2575,14 @@ namespace Galritro.UI
             for (var i = 0; i < FirmwareDefaultSettings.MaxInputs + 1; i++)
             {
                 var txLow = psdDs.Input[i];
-                var txHigh = (PsdDs.InputRow)psdDs.Tables["HighInputs"].Rows[i];
+                var txHigh = (PsdDs.InputRow)psdDs.Tables[Globals.HighInputTableName].Rows[i];
                 // A numeric pager message may hold only digits, whitespace, '-', '[', ']' and 'U'.
                 // An empty message fails because of the '+'.
-                var regex = new System.Text.RegularExpressions.Regex(@"^[\d\s\-\[\]U]+$");
+                var regex = new System.Text.RegularExpressions.Regex(Globals.NumericPagerRangeRegEx);
 
                 var prefix = "Input " + (i + 1).ToString();
 
-                if (txLow.PagerTypeFk == "CN")
+                if (txLow.PagerTypeFk == Globals.NumericId)
                     if (!regex.IsMatch(txLow.Message))
                     {
                         var line = "Low " + prefix + "\r";
@@ -2605,7 +2591,7 @@ namespace Galritro.UI
                             line = "Low Battery \r";
                         sb.Append(line);
                     }
-                if (txHigh.PagerTypeFk == "CN")
+                if (txHigh.PagerTypeFk == Globals.NumericId)
                     if (!regex.IsMatch(txHigh.Message))
                     {
                         var line = "High " + prefix + "\r";
@@ -2664,7 +2650,7 @@ namespace Galritro.UI
 
             for (var index = 0; index < psdDs.Input.Count; index++)
             {
-                var row = (PsdDs.InputRow)psdDs.Tables["HighInputs"].Rows[index];
+                var row = (PsdDs.InputRow)psdDs.Tables[Globals.HighInputTableName].Rows[index];
                 // The high side always takes the low side's initial state, so the two cannot
                 // differ.
                 row.DefaultInputStateFk = psdDs.Input[index].DefaultInputStateFk;
@@ -2707,7 +2693,7 @@ namespace Galritro.UI
             // Field order must match ParseDesktopOptions: RIC mode, A/N, 0/1 baud, echo, two
             // start-up flags, resend delay, enable flag, prefix.
             var txd = "*" + _currentCmd + "=" + psdDs.DesktopOptions[0].RicModeFk + "," +
-                      (psdDs.DesktopOptions[0].DefaultPagerTypeFk == "CA" ? "A" : "N") + "," +
+                      (psdDs.DesktopOptions[0].DefaultPagerTypeFk == Globals.AlphaNumericId ? "A" : "N") + "," +
                       (psdDs.DesktopOptions[0].DefautlBaudRateFk == 512 ? "0" : "1") + "," +
                       (psdDs.DesktopOptions[0].EchoDesktopMessages ? "1" : "0") + "," +
                       (psdDs.PeriodicMessage[0].ActiveOnStartUp ? "1" : "0") + "," +
@@ -2777,7 +2763,7 @@ namespace Galritro.UI
         private void SendDbEntryProgCmd(int index)
         {
             _currentCmd = SerialCmd.PSD_DB_ENTRY;
-            var input = (PsdDs.InputRow)psdDs.Tables["DbPager"].Rows[index];
+            var input = (PsdDs.InputRow)psdDs.Tables[Globals.PagerDbTableName].Rows[index];
             // Case carries the baud rate on the wire: lower case at 1200, upper case at 512.
             // SetBuadRate reads it back the same way.
             var pType = psdDs.General[0].BaudRate1200 ? input.PagerTypeFk.ToLower() : input.PagerTypeFk.ToUpper();
@@ -2867,7 +2853,7 @@ namespace Galritro.UI
             const string format = "*{0}={1},{2}{3}";
             // The low bitmap first, then the high, each padded to three digits, for example
             // "*PSD_RAPID=005,128\r".
-            var txd = String.Format(format, SerialCmd.PSD_RAPID, EncodeRapidWhileHeld("RapidWhileHeld"), EncodeRapidWhileHeld("HightPocsagRapid"), '\r');
+            var txd = String.Format(format, SerialCmd.PSD_RAPID, EncodeRapidWhileHeld(Globals.LowPocsagRapidTableName), EncodeRapidWhileHeld(Globals.HighPocsagRapidTableName), Globals.Cr);
             _currentTxd = txd;
             _currentCmd = SerialCmd.PSD_RAPID;
             _serialComms.Write(txd);
@@ -2876,7 +2862,7 @@ namespace Galritro.UI
         {
             const string format = "*{0}={1},{2}{3}";
             // The same layout as the rapid command: the low while-held bitmap, then the high one.
-            var txd = String.Format(format, SerialCmd.PSD_WHILEHELD, EncodeRapidWhileHeld("LowWhileHeld"), EncodeRapidWhileHeld("HighWhileHeld"), '\r');
+            var txd = String.Format(format, SerialCmd.PSD_WHILEHELD, EncodeRapidWhileHeld(Globals.LowWhileHeldTableName), EncodeRapidWhileHeld(Globals.HighWhileHeldTableName), Globals.Cr);
             _currentTxd = txd;
             _currentCmd = SerialCmd.PSD_WHILEHELD;
             _serialComms.Write(txd);
@@ -2965,7 +2951,7 @@ namespace Galritro.UI
         /// </summary>
         private void SendWatchDogMessageProgCmd()
         {
-            var input = (PsdDs.InputRow)psdDs.Tables["WatchDog"].Rows[0];
+            var input = (PsdDs.InputRow)psdDs.Tables[Globals.WatchDogDbTableName].Rows[0];
             var pType = psdDs.General[0].BaudRate1200 ? input.PagerTypeFk.ToLower() : input.PagerTypeFk.ToUpper();
 
             // Layout "code+RIC beep message", for example "ca1234567 1 text" at 1200 baud.
@@ -2995,7 +2981,7 @@ namespace Galritro.UI
         {
             PsdDs.InputRow input;
             if (isHighInput)
-                input = (PsdDs.InputRow)psdDs.Tables["HighInputs"].Rows[index];
+                input = (PsdDs.InputRow)psdDs.Tables[Globals.HighInputTableName].Rows[index];
             else
                 input = psdDs.Input[index];
             var pType = psdDs.General[0].BaudRate1200 ? input.PagerTypeFk.ToLower() : input.PagerTypeFk.ToUpper();
@@ -3095,7 +3081,7 @@ namespace Galritro.UI
                 {
                     // Each command that is accepted gives the next one a fresh budget of two
                     // retries.
-                    _retriesRemaining = 2;
+                    _retriesRemaining = Globals.MaxRetries;
                     _retryRequired = false;
                 }
 
@@ -3276,7 +3262,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 2)
+                            if (_dsInputIndex < Globals.MaxDesktopPeriodicMsgs)
                                 SendDesktopPeriodicProgCmd(_dsInputIndex);
                             else
                                 SendFreqProgCmd();
@@ -3383,7 +3369,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 8)
+                            if (_dsInputIndex < Globals.MaxTnppTranslationEntries)
                                 SendTnppTranslationCmd(_dsInputIndex);
                             else
                             {
@@ -3411,7 +3397,7 @@ namespace Galritro.UI
                                 }
                                 else
                                 {
-                                    _dsInputIndex = 16;
+                                    _dsInputIndex = Globals.MaxInputs;
                                     // After the regular inputs the index jumps to 16, so the
                                     // battery row is written as position 17.
                                     SendInputProgCmd(SerialCmd.PSD_INPUT_H, _dsInputIndex, true);
@@ -3449,7 +3435,7 @@ namespace Galritro.UI
                                 }
                                 else
                                 {
-                                    _dsInputIndex = 16;
+                                    _dsInputIndex = Globals.MaxInputs;
                                     SendInputProgCmd(SerialCmd.PSD_INPUT_L, _dsInputIndex, false);
                                 }
                             }
@@ -3463,7 +3449,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 100)
+                            if (_dsInputIndex < Globals.MaxDbEntries)
                                 SendDbEntryProgCmd(_dsInputIndex);
                             else
                             {
@@ -3486,7 +3472,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 32)
+                            if (_dsInputIndex < Globals.GamingMaxRangeEntries)
                                 SendGamingRangeProgCmd(_dsInputIndex);
                             else
                             {
@@ -3503,7 +3489,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 10)
+                            if (_dsInputIndex < Globals.GamingMaxMessages)
                                 SendGamingMessageProgCmd(_dsInputIndex);
                             else
                             {
@@ -3539,7 +3525,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 10)
+                            if (_dsInputIndex < Globals.MaxPresetMessages)
                                 SendPresetMsgProgCmd(_dsInputIndex);
                             else
                             {
@@ -3988,9 +3974,9 @@ namespace Galritro.UI
             // The battery is always the last combo item.
             if (cmbInput.SelectedIndex == cmbInput.Items.Count - 1) // Battery
             {
-                // Row 16 holds the battery settings whatever MaxInputs is, matching the index jump
-                // used in the read and write loops.
-                pos = 16; // Always the last item in the combobox
+                // Row 16 holds the battery settings whatever the unit's input count, matching the
+                // index jump used in the read and write loops.
+                pos = Globals.MaxInputs; // Always the last item in the combobox
                 txtHigh = StringLiterals.BatteryHigh;
                 txtLow = StringLiterals.BatteryLow;
                 ToggleVoltageControls(true);
@@ -4075,7 +4061,7 @@ namespace Galritro.UI
             if (tb.ForeColor == Color.Red)
             {
                 e.Cancel = true;
-                var error = StringLiterals.ValBetween + " " + 9 + " " + StringLiterals.ValAnd + " " + 14 + ", " + StringLiterals.ValBattHigh;
+                var error = StringLiterals.ValBetween + " " + Globals.MinBattV + " " + StringLiterals.ValAnd + " " + Globals.MaxBattV + ", " + StringLiterals.ValBattHigh;
                 _ep.SetError(tb, error);
             }
             else
@@ -4102,7 +4088,7 @@ namespace Galritro.UI
             if (tb.ForeColor == Color.Red)
             {
                 e.Cancel = true;
-                var error = StringLiterals.ValBetween + " " + 9 + " " + StringLiterals.ValAnd + " " + 14 + ", " + StringLiterals.ValBattLow;
+                var error = StringLiterals.ValBetween + " " + Globals.MinBattV + " " + StringLiterals.ValAnd + " " + Globals.MaxBattV + ", " + StringLiterals.ValBattLow;
                 _ep.SetError(tb, error);
             }
             else
@@ -4142,7 +4128,7 @@ namespace Galritro.UI
         public static void PadTbRic(TextBox tb)
         {
             // Pads to seven digits with leading zeros. Longer text is left unchanged.
-            tb.Text = tb.Text.PadLeft(7, '0');
+            tb.Text = tb.Text.PadLeft(Globals.MaxRicChars, '0');
         }
 
         public static bool FieldError(TextBox tb)
@@ -4171,7 +4157,7 @@ namespace Galritro.UI
             // lie between 9 and 14 inclusive.
             double value = -1;
             var valid = Double.TryParse(txt.Text, out value);
-            if (value > 14 || value < 9)
+            if (value > Globals.MaxBattV || value < Globals.MinBattV)
                 valid = false;
             txt.ForeColor = valid ? Color.Black : Color.Red;
         }
@@ -4225,7 +4211,7 @@ namespace Galritro.UI
         private void OnTxtMessage_KeyPress(object sender, KeyPressEventArgs e)
         {
             //Replaces Enter with a space
-            Helpers.ReplaceChar(e, Convert.ToChar(13), ' ');
+            Helpers.ReplaceChar(e, Globals.Cr, ' ');
         }
 
         private void OnMnuPresetMessages_Click(object sender, EventArgs e)
@@ -4261,12 +4247,12 @@ namespace Galritro.UI
                 // clears the other, and its binding is refreshed so the checkbox updates.
                 if (cb.Name == "chkLowWhileHeld")
                 {
-                    psdDs.Tables["HighWhileHeld"].Rows[pos][1] = false;
+                    psdDs.Tables[Globals.HighWhileHeldTableName].Rows[pos][1] = false;
                     _bisHighWhileHeld.ResetBindings(false);
                 }
                 else
                 {
-                    psdDs.Tables["LowWhileHeld"].Rows[pos][1] = false;
+                    psdDs.Tables[Globals.LowWhileHeldTableName].Rows[pos][1] = false;
                     _bisLowWhileHeld.ResetBindings(false);
                 }
             }

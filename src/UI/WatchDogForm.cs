@@ -54,7 +54,7 @@ namespace Galritro.UI
     private void BindControls()
     {
       // Bind the controls to the data set
-      bindingSource.DataSource = (PsdDs.InputDataTable)_psdDs.Tables["WatchDog"];
+      bindingSource.DataSource = _psdDs.Tables[Globals.WatchDogDbTableName];
 
       cmbLowPagerType.DataSource = _psdDs.PagerType;
       cmbLowPagerType.DisplayMember = PagerTypeColumns.Type.ToString();
@@ -97,7 +97,7 @@ namespace Galritro.UI
 
       // Accepts digits, whitespace, '-', '[', ']' and 'U' only; an empty message fails because '+'
       // needs at least one character.
-      Regex onlyNumbersRegex = new Regex(@"^[\d\s\-\[\]U]+$");
+      Regex onlyNumbersRegex = new Regex(Globals.NumericPagerRangeRegEx);
       // Compares the displayed type name, so this check only holds while the PagerType row text
       // equals PagerType.Numeric exactly.
       if (cmbLowPagerType.Text.Equals(PagerType.Numeric))
@@ -129,16 +129,14 @@ namespace Galritro.UI
     {
       TextBox txt = sender as TextBox;
 
-      const double Lower = 0.1;
-      const double Upper = 720;
       double val = -1;
 
       bool isValid = double.TryParse(txt.Text, out val);
       if (isValid)
       {
-        // Zero passes even though it lies below Lower, so 0 stays a valid timeout; any other value
-        // must lie in 0.1..720, e.g. 0.05 turns the text red.
-        if ((val != 0) && (val < Lower || val > Upper)) isValid = false;
+        // Zero passes even though it lies below the minimum, so 0 stays a valid timeout; any other
+        // value must lie in 0.1..720, e.g. 0.05 turns the text red.
+        if ((val != 0) && (val < Globals.MinWdogTimeout || val > Globals.MaxWdogTimeout)) isValid = false;
       }
 
       txt.ForeColor = isValid ? Color.Black : Color.Red;
@@ -150,7 +148,7 @@ namespace Galritro.UI
       // message must keep the same bounds.
       if (txtWdogTimeout.ForeColor == Color.Red)
       {
-        string msg = StringLiterals.ValValidValues + " 0, " + 0.1 + " " + StringLiterals.ValTo + " " + 720;
+        string msg = StringLiterals.ValValidValues + " 0, " + Globals.MinWdogTimeout + " " + StringLiterals.ValTo + " " + Globals.MaxWdogTimeout;
         _ep.SetError(txtWdogTimeout, msg); 
         return false;
       }
@@ -176,7 +174,7 @@ namespace Galritro.UI
     private void OnTxtLowMessage_KeyPress(object sender, KeyPressEventArgs e)
     {
       // Swaps Enter (char 13) for a space so the multiline message stays on one line.
-      Helpers.ReplaceChar(e, Convert.ToChar(13), ' ');
+      Helpers.ReplaceChar(e, Globals.Cr, ' ');
     }
 
     #endregion
