@@ -655,7 +655,7 @@ namespace Galritro.UI
             // chkLowPocsagRapid
             // 
             this.chkLowPocsagRapid.AutoSize = true;
-            this.chkLowPocsagRapid.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowPocsagRapid, "Enabled", true));
+            this.chkLowPocsagRapid.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowPocsagRapid, "Enabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkLowPocsagRapid.Location = new System.Drawing.Point(0, 0);
             this.chkLowPocsagRapid.Name = "chkLowPocsagRapid";
             this.chkLowPocsagRapid.Size = new System.Drawing.Size(93, 17);

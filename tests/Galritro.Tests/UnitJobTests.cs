@@ -79,9 +79,8 @@ namespace Galritro.Tests
                     var ds = Ui.Data(form);
                     Ui.Type(form, "txtLowRicCode", "321");
                     Ui.Get<TextBox>(form, "txtHighMessage").Text = "high one";
-                    var rapid = Ui.Get<CheckBox>(form, "chkLowPocsagRapid");
-                    rapid.Checked = true;
-                    Ui.Validate(rapid);
+                    // Ticked as a click does, with no validation after it.
+                    Ui.Get<CheckBox>(form, "chkLowPocsagRapid").Checked = true;
                     ds.General[0].LeadIn = 1.5;
                     Row(form, "WatchDog", 0).Message = "dog";
                     Row(form, "DbPager", 5).RicCode = "0000555";
