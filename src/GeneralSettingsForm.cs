@@ -390,8 +390,8 @@ namespace Galritro
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // Validation only reads the red colour set by the TextChanged handlers. The values are
-            // not parsed again here.
+            // Validation reads the red colour set by the TextChanged handlers. Only the gaming
+            // count and delay are parsed again here.
             if (FieldsValidated())
             {
                 //These controls do not accept binding because of their value format which 
@@ -469,7 +469,15 @@ namespace Galritro
                 return false;
             if (!IsFieldValid(txtDefaultRic, StringLiterals.ValRicCode))
                 return false;
-            return true;
+            // The gaming count and delay are checked only while the Gaming protocol enables them.
+            var gaming = new System.ComponentModel.CancelEventArgs();
+            if (pnlGaming.Enabled)
+            {
+                ValidateGamingTxCount(gaming);
+                if (!gaming.Cancel)
+                    ValidateGamingTxDelay(gaming);
+            }
+            return !gaming.Cancel;
         }
 
         private bool IsFieldValid(TextBox tb, string errMsg)

@@ -207,31 +207,43 @@ namespace Galritro.Tests
         [Fact]
         public void FrequencyMustLieInTheUnitsRangeAndOnTheChannelSpacing()
         {
-            Ui.With(form =>
+            using (new PsdUnit())
             {
-                var red = new bool[4];
-                var refused = false;
-                Ui.Then(dialog =>
+                Ui.With(form =>
                 {
-                    Ui.Type(dialog, "txtFrequency", "480");
-                    red[0] = IsRed(dialog, "txtFrequency");
-                    Ui.Type(dialog, "txtFrequency", "139.9875");
-                    red[1] = IsRed(dialog, "txtFrequency");
-                    // 12.5 kHz spacing: 150.00625 MHz is off the grid, 150.0125 MHz on it.
-                    Ui.Type(dialog, "txtFrequency", "150.00625");
-                    red[2] = IsRed(dialog, "txtFrequency");
-                    Ui.Click(dialog, "btnOk");
-                    refused = dialog.Visible;
-                    Ui.Type(dialog, "txtFrequency", "150.0125");
-                    red[3] = IsRed(dialog, "txtFrequency");
-                    Ui.Click(dialog, "btnOk");
-                });
-                Ui.Menu(form, "mnuGeneral");
+                    Ui.Connect(form);
+                    var red = new bool[4];
+                    var refused = new bool[2];
+                    var count = Ui.Data(form).General[0].GamingTxCount;
+                    Ui.Then(dialog =>
+                    {
+                        Ui.Type(dialog, "txtFrequency", "480");
+                        red[0] = IsRed(dialog, "txtFrequency");
+                        Ui.Type(dialog, "txtFrequency", "139.9875");
+                        red[1] = IsRed(dialog, "txtFrequency");
+                        // 12.5 kHz spacing: 150.00625 MHz is off the grid, 150.0125 MHz on it.
+                        Ui.Type(dialog, "txtFrequency", "150.00625");
+                        red[2] = IsRed(dialog, "txtFrequency");
+                        Ui.Click(dialog, "btnOk");
+                        refused[0] = dialog.Visible;
+                        Ui.Type(dialog, "txtFrequency", "150.0125");
+                        red[3] = IsRed(dialog, "txtFrequency");
+                        // With Gaming chosen, a transmission count outside 1..253 is refused too.
+                        Ui.Get<ComboBox>(dialog, "cmbSerialMode").SelectedValue = (uint)Protocol.Gaming;
+                        Ui.Type(dialog, "txtGamingTransmissionCount", "300");
+                        Ui.Click(dialog, "btnOk");
+                        refused[1] = dialog.Visible;
+                        Ui.Type(dialog, "txtGamingTransmissionCount", count.ToString());
+                        Ui.Click(dialog, "btnOk");
+                    });
+                    Ui.Menu(form, "mnuGeneral");
 
-                Assert.Equal(new[] { true, true, true, false }, red);
-                Assert.True(refused);
-                Assert.Equal(150.0125, Ui.Data(form).General[0].Frequency);
-            });
+                    Assert.Equal(new[] { true, true, true, false }, red);
+                    Assert.Equal(new[] { true, true }, refused);
+                    Assert.Equal(150.0125, Ui.Data(form).General[0].Frequency);
+                    Assert.Equal(count, Ui.Data(form).General[0].GamingTxCount);
+                }, PsdUnit.Port);
+            }
         }
 
         [Fact]
